@@ -1,0 +1,13 @@
+using System.ComponentModel.DataAnnotations;
+
+namespace RenriRia.DataModel.Args.Notification
+{
+    /// <summary>
+    /// Signature must be a non-empty string.
+    /// </summary>
+    public class GetNotificationArgs
+    {
+        [Required]
+        public string Signature { get; set; }
+    }
+}

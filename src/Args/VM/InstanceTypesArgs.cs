@@ -1,0 +1,9 @@
+namespace RenriRia.DataModel.Args.VM
+{
+    /// <summary>
+    /// Empty argument set for instance types.
+    /// </summary>
+    public class InstanceTypesArgs
+    {
+    }
+}

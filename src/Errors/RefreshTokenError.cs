@@ -1,0 +1,12 @@
+using RenriRia.CommonTypes;
+
+namespace RenriRia.DataModel.Errors
+{
+    /// <summary>
+    /// Empty error record with internal visibility.
+    /// </summary>
+    class RefreshTokenError
+    {
+        
+    }
+}

@@ -1,0 +1,12 @@
+using RenriRia.CommonTypes;
+
+namespace RenriRia.DataModel.Errors
+{
+    /// <summary>
+    /// Per-field errors for removing staff.
+    /// </summary>
+    public class RemoveOrgUserError
+    {
+        public string UserSigs { get; set; }
+    }
+}

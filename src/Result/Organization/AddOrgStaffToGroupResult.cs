@@ -1,0 +1,12 @@
+using RenriRia.DataModel.Models.OrgModels;
+using RenriRia.DataModel.Models.UserModels;
+
+namespace RenriRia.DataModel.Result.Organization
+{
+    /// <summary>
+    /// Carries no data. Adding members changes what every caller of this operation receives.
+    /// </summary>
+    public class AddOrgStaffToGroupResult
+    {
+    }
+}

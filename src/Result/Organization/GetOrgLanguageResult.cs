@@ -1,0 +1,13 @@
+using RenriRia.CommonTypes.Enums;
+
+namespace RenriRia.DataModel.Result.Organization
+{
+    public class GetOrgLanguageResult
+    {
+        /// <summary>
+        /// Language is a non-nullable enum, so it falls back to the enum's zero value when unset.
+        /// </summary>
+        public string? Text { get; set; }
+        public Language Language { get; set; }
+    }
+}

@@ -1,0 +1,71 @@
+namespace RenriRia.DataModel.Result.User
+{
+    /// <summary>
+    /// Full user profile view. UserOrgResult.UserResultView has the same members but is a separate
+    /// type, so the two are not interchangeable.
+    /// </summary>
+    public class UserResult
+    {
+        public class UserResultView
+        {
+            /// <summary>
+            /// The non-nullable value-type members read as 0 or false when the source omits them.
+            /// </summary>
+            public int                      UserId { get; set; }
+            /// <summary>
+            /// Non-nullable strings such as this one have no initializer. They stay null until
+            /// assigned.
+            /// </summary>
+            public string                   UserLogin { get; set; }
+            public string?                  Account { get; set; }
+            /// <summary>
+            /// UserType, SignupType, Status, Attribute and Gender are plain ints, so no enum range
+            /// check applies.
+            /// </summary>
+            public int                      UserType { get; set; }
+            public int                      SignupType { get; set; }
+            public bool                     Verified { get; set; }
+            public int                      Status { get; set; }
+            public int                      Attribute { get; set; }
+            public string?                  Title { get; set; }
+            public string?                  FirstName { get; set; }
+            public string?                  LastName { get; set; }
+            public string                   Name { get; set; }
+            public string?                  SearchName { get; set; }
+            public int?                     RaceType { get; set; }
+            public int                      MeasurementUnit { get; set; }
+            public int                      Gender { get; set; }
+            /// <summary>
+            /// This is a DateTime, while OnDate and CreatedDate below are long values.
+            /// </summary>
+            public DateTime?                Dob { get; set; }
+            public string?                  Country { get; set; }
+            public string?                  Region { get; set; }
+            public string?                  City { get; set; }
+            public int?                     District { get; set; }
+            public int?                     Ward { get; set; }
+            public string                   Email { get; set; }
+            public string?                  Phone { get; set; }
+            public string?                  EmergencyPhone { get; set; }
+            public string?                  IdCard { get; set; }
+            public string?                  ZipCode { get; set; }
+            public string?                  Address { get; set; }   
+            public string?                  SearchAddress { get; set; }
+            /// <summary>
+            /// Longitude and Latitude are nullable, so a missing location reads as null rather than
+            /// 0.
+            /// </summary>
+            public double?                  Longitude { get; set; }
+            public double?                  Latitude { get; set; }
+            public int                      ConnectionCount { get; set; }
+            public string?                  Ip { get; set; }
+            /// <summary>
+            /// Unlike most other views here, OnDate and CreatedDate are non-nullable and read as 0
+            /// when unset.
+            /// </summary>
+            public long                     OnDate { get; set; }
+            public long                     CreatedDate { get; set; }
+            public string                   UserSig { get; set; }
+        }
+    }
+}
