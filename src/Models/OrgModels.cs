@@ -6,7 +6,7 @@ namespace RenriRia.DataModel.Models
     /// Container that only groups the organisation data shapes as nested classes; it holds no state
     /// of its own.
     /// </summary>
-    public class OrgModels
+    namespace OrgModels
     {
         /// <summary>
         /// Stored permission template for an organisation; Functions holds the granted functions as

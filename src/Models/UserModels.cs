@@ -2,7 +2,7 @@ using RenriRia.DataModel.Models;
 
 namespace RenriRia.DataModel.Models
 {
-    public class UserModels
+    namespace UserModels
     {
         /// <summary>
         /// Member of a user group; the internal fields serve search and ordering inside this

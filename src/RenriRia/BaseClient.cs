@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Concurrent;
+using System.ComponentModel.DataAnnotations;
+using Newtonsoft.Json;
 
 namespace RenriRia
 {
@@ -57,6 +59,16 @@ namespace RenriRia
                 // has no placeholder.
                 throw new ArgumentException(string.Format(System.Globalization.CultureInfo.InvariantCulture, "Secret key is required", _renriRiaClient.Config.Token));
             }
+        }
+
+        /// <summary>
+        /// Checks the Args' [Required] marks, so an empty field throws ValidationException before
+        /// anything is sent, then copies the Args' same-named fields into a new request.
+        /// </summary>
+        internal static TRequest ToRequest<TRequest>(object args)
+        {
+            Validator.ValidateObject(args, new ValidationContext(args), true);
+            return JsonConvert.DeserializeObject<TRequest>(JsonConvert.SerializeObject(args))!;
         }
     }
 }

@@ -108,7 +108,7 @@ namespace RenriRia.DataModel.Result
             /// This defaults to USD when it is never set. Set it to null explicitly to show that no
             /// currency is known.
             /// </summary>
-            public Currency? Currency { get; set; } = Currency.USD;
+            public Currency? Currency { get; set; } = RenriRia.CommonTypes.Enums.Currency.USD;
             public VirtualMachineStatus? Status
             {
                 get; set;

@@ -9,7 +9,7 @@ namespace RenriRia.DataModel.Args.Account
     /// </summary>
     public class ConfirmRecoveryPasswordArgs
     {
-        public Language? Language { get; set; } = RenriRia.CommonTypes.Enums.Language.Eng;
+        public Language? Language { get; set; } = RenriRia.CommonTypes.Enums.Language.English;
         [Required]
         public string UserSig { get; set; }
         /// <summary>

@@ -18,7 +18,7 @@ namespace RenriRia.DataModel.Args.Account
         /// Required fails only when the client sends an explicit null.
         /// </summary>
         [Required]
-        public MFAOption? Option { get; set; } = RenriRia.CommonTypes.Enums.MFAOption.GoogleAuthenticator;
-        public Language? Language { get; set; } = RenriRia.CommonTypes.Enums.Language.Eng;
+        public MFAOption? Option { get; set; } = RenriRia.CommonTypes.Enums.MFAOption.MobileApp;
+        public Language? Language { get; set; } = RenriRia.CommonTypes.Enums.Language.English;
     }
 }

@@ -17,6 +17,6 @@ namespace RenriRia.DataModel.Args.Account
         /// </summary>
         [Required]
         public string Email { get; set; }
-        public Language? Language { get; set; } = RenriRia.CommonTypes.Enums.Language.Eng;
+        public Language? Language { get; set; } = RenriRia.CommonTypes.Enums.Language.English;
     }
 }

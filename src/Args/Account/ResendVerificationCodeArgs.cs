@@ -20,6 +20,6 @@ namespace RenriRia.DataModel.Args.Account
         /// </summary>
         [Required]
         public int VerificationSource { get; set; }
-        public Language? Language { get; set; } = RenriRia.CommonTypes.Enums.Language.Eng;
+        public Language? Language { get; set; } = RenriRia.CommonTypes.Enums.Language.English;
     }
 }

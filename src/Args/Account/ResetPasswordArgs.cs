@@ -17,6 +17,6 @@ namespace RenriRia.DataModel.Args.Account
         /// <summary>
         /// An explicit null overrides the Eng default.
         /// </summary>
-        public Language? Language { get; set; } = RenriRia.CommonTypes.Enums.Language.Eng;
+        public Language? Language { get; set; } = RenriRia.CommonTypes.Enums.Language.English;
     }
 }

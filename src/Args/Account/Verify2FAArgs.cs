@@ -5,12 +5,12 @@ using System.ComponentModel.DataAnnotations;
 namespace RenriRia.DataModel.Args.Account
 {
     /// <summary>
-    /// Option defaults to GoogleAuthenticator and Language to Eng.
+    /// Option defaults to MobileApp and Language to English.
     /// </summary>
     public class Verify2FAArgs
     {
         public string DeviceId { get; set; }
-        public Language? Language { get; set; } = RenriRia.CommonTypes.Enums.Language.Eng;
+        public Language? Language { get; set; } = RenriRia.CommonTypes.Enums.Language.English;
         [Required]
         public string UserSig { get; set; }
         [Required]
@@ -21,6 +21,6 @@ namespace RenriRia.DataModel.Args.Account
         /// Required fails only when the client sends an explicit null.
         /// </summary>
         [Required]
-        public MFAOption? Option { get; set; } = RenriRia.CommonTypes.Enums.MFAOption.GoogleAuthenticator;
+        public MFAOption? Option { get; set; } = RenriRia.CommonTypes.Enums.MFAOption.MobileApp;
     }
 }

@@ -23,8 +23,8 @@ namespace RenriRia.DataModel.Args.MFA
         /// </summary>
         public UserPlatform? UserPlatform { get; set; }
         /// <summary>
-        /// Defaults to Language.Eng. An explicit null overrides it.
+        /// Defaults to Language.English. An explicit null overrides it.
         /// </summary>
-        public Language? Language { get; set; } = RenriRia.CommonTypes.Enums.Language.Eng;
+        public Language? Language { get; set; } = RenriRia.CommonTypes.Enums.Language.English;
     }
 }

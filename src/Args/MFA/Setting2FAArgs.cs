@@ -18,9 +18,9 @@ namespace RenriRia.DataModel.Args.MFA
         /// </summary>
         public bool? Enable2FA { get; set; } = false;
         /// <summary>
-        /// The default GoogleAuthenticator satisfies Required. Only an explicit null fails.
+        /// The default MobileApp satisfies Required. Only an explicit null fails.
         /// </summary>
         [Required]
-        public MFAOption? Default { get; set; } = MFAOption.GoogleAuthenticator;
+        public MFAOption? Default { get; set; } = MFAOption.MobileApp;
     }
 }

@@ -1,5 +1,6 @@
 using RenriRia.CommonTypes;
 using RenriRia.CommonTypes.Enums;
+using OperationResult = RenriRia.DataModel.Result.Notification.GetNotificationResult.OperationResult;
 using RenriRia.DataModel.Request.NotificationManager;
 
 namespace RenriRia.DataModel.Args.NotificationManager

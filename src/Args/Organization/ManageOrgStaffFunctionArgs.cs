@@ -2,6 +2,7 @@ using RenriRia.CommonTypes;
 using RenriRia.CommonTypes.Attributes;
 using RenriRia.CommonTypes.Enums;
 using RenriRia.DataModel.Models;
+using OrgModels = RenriRia.DataModel.Models.OrgModels;
 
 namespace RenriRia.DataModel.Args.Organization
 {
@@ -9,11 +10,11 @@ namespace RenriRia.DataModel.Args.Organization
     /// Container whose nested classes are the request shapes for managing staff functions; it holds
     /// no state of its own.
     /// </summary>
-    public class ManageOrgStaffFunctionArgs
+    namespace ManageOrgStaffFunctionArgs
     {
         #region Service Args Class
         /// <summary>
-        /// Template search; Language starts as LANGUAGE_VI and PageSize at the shared default.
+        /// Template search; Language starts as Vietnam and PageSize at the shared default.
         /// </summary>
         public class TemplateOrgUserFunctionsRequest
         {
@@ -27,7 +28,7 @@ namespace RenriRia.DataModel.Args.Organization
             /// </summary>
             internal TemplateUserFunctionType? Type { get; set; }
             public int? Page { get; set; }
-            public Language? Language { get; set; } = Enums.Language.LANGUAGE_VI;
+            public Language? Language { get; set; } = RenriRia.CommonTypes.Enums.Language.Vietnam;
             public int? PageSize { get; set; } = Consts.PageSize;
         }
         /// <summary>

@@ -1,11 +1,9 @@
-namespace RenriRia.CommonTypes;
+namespace RenriRia.CommonTypes.Enums;
 
 /// <summary>
 /// The enum values below are sent as numbers, so changing a value breaks the data already sent or
 /// stored.
 /// </summary>
-public class Enums
-{
     public enum ChannelType : byte
     {
         User = 1,
@@ -361,4 +359,3 @@ public class Enums
         Active = 1,
         Delete = 4
     }
-}

@@ -18,7 +18,7 @@ namespace RenriRia.DataModel.Request.Account
         /// <summary>
         /// Mail and English are used when the caller omits method or language.
         /// </summary>
-        public MFAOption? Option { get; set; } = MFAOption.Mail;
-        public Language? Language { get; set; } = Language.Lang_EN;
+        public MFAOption? Option { get; set; } = MFAOption.Email;
+        public Language? Language { get; set; } = RenriRia.CommonTypes.Enums.Language.English;
     }
 }

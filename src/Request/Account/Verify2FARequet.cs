@@ -27,6 +27,6 @@ public class Verify2FARequet
     /// <summary>
     /// English and Mail are used when omitted.
     /// </summary>
-    public Language? Language { get; set; } = Language.Lang_EN;
-    public MFAOption? Option { get; set; } = MFAOption.Mail;
+    public Language? Language { get; set; } = RenriRia.CommonTypes.Enums.Language.English;
+    public MFAOption? Option { get; set; } = MFAOption.Email;
 }

@@ -30,5 +30,5 @@ public class Remove2FASettingRequest
     /// <summary>
     /// Falls back to English when omitted.
     /// </summary>
-    public Language? Language { get; set; } = Language.Lang_EN;
+    public Language? Language { get; set; } = RenriRia.CommonTypes.Enums.Language.English;
 }

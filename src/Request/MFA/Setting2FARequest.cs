@@ -24,6 +24,6 @@ namespace RenriRia.DataModel.Request.MFA
         /// <summary>
         /// Mail is the default method when none is given.
         /// </summary>
-        public MFAOption? Default { get; set; } = MFAOption.Mail;
+        public MFAOption? Default { get; set; } = MFAOption.Email;
     }
 }

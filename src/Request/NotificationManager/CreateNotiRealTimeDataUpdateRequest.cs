@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using RenriRia.CommonTypes;
 using RenriRia.CommonTypes.Enums;
+using OperationResult = RenriRia.DataModel.Result.Notification.GetNotificationResult.OperationResult;
 
 namespace RenriRia.DataModel.Request.NotificationManager;
 

@@ -55,7 +55,7 @@ public class NotiSignupOrgAttachment
     /// <summary>
     /// Thông tin khách hàng
     /// </summary>
-    public InforUserOrg FullInfo { get; set; }
+    public OrgInfo FullInfo { get; set; }
 }
 
 /// <summary>

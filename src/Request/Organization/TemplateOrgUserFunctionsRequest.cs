@@ -36,5 +36,5 @@ public class TemplateOrgUserFunctionsRequest
     /// <summary>
     /// Falls back to English when the language is left out.
     /// </summary>
-    public Language? Language { get; set; } = Language.Lang_EN;
+    public Language? Language { get; set; } = RenriRia.CommonTypes.Enums.Language.English;
 }

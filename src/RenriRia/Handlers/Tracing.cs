@@ -1,0 +1,9 @@
+namespace RenriRia.DataModel.Tracing;
+
+internal class RequestToLog
+{
+}
+
+internal class ResponseToLog
+{
+}

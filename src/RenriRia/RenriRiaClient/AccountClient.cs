@@ -1,0 +1,8 @@
+namespace RenriRia.RenriRiaClient;
+
+public class AccountClient : BaseClient
+{
+    internal AccountClient(IRenriRiaClient renriRiaClient) : base(renriRiaClient)
+    {
+    }
+}

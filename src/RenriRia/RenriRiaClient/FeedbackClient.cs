@@ -1,0 +1,8 @@
+namespace RenriRia.RenriRiaClient;
+
+public class FeedbackClient : BaseClient
+{
+    internal FeedbackClient(IRenriRiaClient renriRiaClient) : base(renriRiaClient)
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace RenriRia.RenriRiaClient;
+
+public class NotificationManagerClient : BaseClient
+{
+    internal NotificationManagerClient(IRenriRiaClient renriRiaClient) : base(renriRiaClient)
+    {
+    }
+}

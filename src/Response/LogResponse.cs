@@ -1,0 +1,5 @@
+namespace RenriRia.DataModel.Response;
+
+public class LogResponse
+{
+}

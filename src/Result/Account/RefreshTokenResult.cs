@@ -1,0 +1,6 @@
+namespace RenriRia.DataModel.Result.Account
+{
+    public class RefreshTokenResult
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RenriRia.DataModel.Result;
+
+public class CreatePartResult
+{
+    public string PresignedURL { get; set; } = null!;
+}

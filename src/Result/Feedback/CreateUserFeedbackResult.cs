@@ -1,0 +1,9 @@
+namespace RenriRia.DataModel.Result.Feedback
+{
+    public class CreateUserFeedbackResult
+    {
+        public class CreateUserFeedbackResultView
+        {
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace RenriRia.DataModel.Result.MFA
+{
+    public class UserRemoveMFAResult
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace RenriRia.DataModel.Result.Notification
+{
+    public class LoadNotificationResult
+    {
+        public class NotificationResult
+        {
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace RenriRia.DataModel.Result.Notification
+{
+    public class SeenNotificationResult
+    {
+    }
+}

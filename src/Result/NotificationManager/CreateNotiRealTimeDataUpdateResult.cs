@@ -1,0 +1,6 @@
+namespace RenriRia.DataModel.Result.NotificationManager
+{
+    public class CreateNotiRealTimeDataUpdateResult
+    {
+    }
+}

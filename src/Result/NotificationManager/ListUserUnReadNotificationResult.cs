@@ -1,0 +1,9 @@
+namespace RenriRia.DataModel.Result.NotificationManager
+{
+    public class ListUserUnReadNotificationResult
+    {
+        public class NotificationDetailWithUserView
+        {
+        }
+    }
+}

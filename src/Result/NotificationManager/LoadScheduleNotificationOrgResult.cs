@@ -1,0 +1,9 @@
+namespace RenriRia.DataModel.Result.NotificationManager
+{
+    public class LoadScheduleNotificationOrgResult
+    {
+        public class ScheduleNotificationResponseViewResult
+        {
+        }
+    }
+}

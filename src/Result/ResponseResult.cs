@@ -1,0 +1,5 @@
+namespace RenriRia.DataModel.Result;
+
+public class ResponseResult
+{
+}
