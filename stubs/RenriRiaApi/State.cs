@@ -36,6 +36,18 @@ public partial class Organization
 }
 
 /// <summary>
+/// A group of an organization's users.
+/// </summary>
+public partial class Group
+{
+    public int Id { get; set; }
+    public string GroupSig { get; set; } = "";
+    public string ClientCode { get; set; } = "";
+    public string Name { get; set; } = "";
+    public List<Account> Members { get; } = new();
+}
+
+/// <summary>
 /// A signed-in device: its access and refresh tokens.
 /// </summary>
 public class Session
@@ -58,6 +70,7 @@ public partial class State
     public JObject Seed { get; }
     public List<Account> Accounts { get; } = new();
     public List<Organization> Organizations { get; } = new();
+    public List<Group> Groups { get; } = new();
     public Dictionary<string, Session> Sessions { get; } = new();
     public List<Mail> Mails { get; } = new();
 
@@ -88,6 +101,9 @@ public partial class State
 
     public Organization Org(string? clientCode) =>
         Organizations.FirstOrDefault(o => o.ClientCode == clientCode) ?? throw new Refused("Unknown ClientCode");
+
+    public Group Group(string? groupSig) =>
+        Groups.FirstOrDefault(g => g.GroupSig == groupSig) ?? throw new Refused("Unknown group");
 
     public Account User(string? userSig) =>
         Accounts.FirstOrDefault(a => a.UserSig == userSig) ?? throw new Refused("Unknown user");

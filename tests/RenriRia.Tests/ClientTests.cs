@@ -65,4 +65,12 @@ public class ClientTests(StandInFixture fixture)
 
         Assert.Equal(HttpStatusCode.InternalServerError, response.HttpStatusCode);
     }
+
+    [Fact]
+    public async Task SigninAsTheSeededAdminGivesTokens()
+    {
+        var client = await fixture.SignedIn();
+
+        Assert.False(string.IsNullOrEmpty(client.Config.Token));
+    }
 }

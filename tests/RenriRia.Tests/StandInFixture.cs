@@ -1,6 +1,8 @@
+using System.Net;
 using Microsoft.AspNetCore.Builder;
 using RenriRia;
 using RenriRia.CommonTypes;
+using RenriRia.DataModel.Args.Account;
 using RenriRia.RenriRiaClient;
 using RenriRiaApi;
 
@@ -39,6 +41,17 @@ public class StandInFixture : IDisposable
     {
         return new RenriRiaClient().WithEndpoint(StandIn.BaseUrl).WithClientCode(ClientCode)
             .WithDeviceId("test-device").WithToken(token).Build();
+    }
+
+    /// <summary>
+    /// A client signed in as the given user (the seeded admin by default), holding its token.
+    /// </summary>
+    public async Task<IRenriRiaClient> SignedIn(string email = AdminEmail, string password = AdminPassword)
+    {
+        var client = Client();
+        var signin = await client.Account.Signin(new SigninArgs { Email = email, Password = password, ClientCode = ClientCode });
+        Assert.Equal(HttpStatusCode.OK, signin.HttpStatusCode);
+        return client.WithToken(signin.Data.AccessToken).WithRefreshToken(signin.Data.RefreshToken);
     }
 
     public void Dispose()

@@ -1,0 +1,31 @@
+// Stand-in of the RenriRia API server: sign-in by email and password.
+using RenriRia.DataModel.Errors;
+using RenriRia.DataModel.Request.Account;
+using RenriRia.DataModel.Result.Account;
+
+namespace RenriRiaApi;
+
+public partial class StandIn
+{
+    private void MapRoutesSignIn()
+    {
+        Map<SigninRequest>("POST", "User/SignIn", (request, caller) =>
+        {
+            var account = State.Accounts.FirstOrDefault(a => a.Email == request.Email && a.ClientCode == request.ClientCode && a.Verified);
+            if (account == null || account.Password != request.Password)
+            {
+                throw new Refused("Wrong email or password", new SigninError { Email = request.Email, Password = "Wrong email or password" });
+            }
+            return SignInReply(account, request.DeviceId);
+        }, open: true);
+    }
+
+    /// <summary>
+    /// The tokens of a new session for an account whose password was checked.
+    /// </summary>
+    private Reply SignInReply(Account account, string? deviceId)
+    {
+        var session = State.SignIn(account, deviceId);
+        return Ok(new SigninResult { UserSig = account.UserSig, AccessToken = session.AccessToken, RefreshToken = session.RefreshToken });
+    }
+}
