@@ -1,6 +1,10 @@
 namespace RenriRia.DataModel.Result.Account
 {
+    /// <summary>
+    /// The key that ResetPassword takes.
+    /// </summary>
     public class ConfirmRecoveryPasswordResult
     {
+        public string AccessKey { get; set; } = null!;
     }
 }
