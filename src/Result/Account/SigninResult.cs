@@ -8,5 +8,9 @@ namespace RenriRia.DataModel.Result.Account
         public string UserSig { get; set; } = null!;
         public string? AccessToken { get; set; }
         public string? RefreshToken { get; set; }
+        /// <summary>
+        /// True, and no tokens, when the user has 2FA on: MFAOption and Verify2FA come next.
+        /// </summary>
+        public bool Require2FA { get; set; }
     }
 }

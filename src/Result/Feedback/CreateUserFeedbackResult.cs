@@ -1,8 +1,13 @@
+using RenriRia.DataModel.Models;
+
 namespace RenriRia.DataModel.Result.Feedback
 {
     public class CreateUserFeedbackResult
     {
-        public class CreateUserFeedbackResultView
+        /// <summary>
+        /// The feedback as stored.
+        /// </summary>
+        public class CreateUserFeedbackResultView : FeedbackModels.CreateUserFeedbackData
         {
         }
     }
