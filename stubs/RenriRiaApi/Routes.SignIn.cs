@@ -21,10 +21,15 @@ public partial class StandIn
     }
 
     /// <summary>
-    /// The tokens of a new session for an account whose password was checked.
+    /// The tokens of a new session for an account whose password was checked; with 2FA on, no
+    /// tokens but Require2FA (MFAOption and Verify2FA give them).
     /// </summary>
     private Reply SignInReply(Account account, string? deviceId)
     {
+        if (account.Enable2FA)
+        {
+            return Ok(new SigninResult { UserSig = account.UserSig, Require2FA = true });
+        }
         var session = State.SignIn(account, deviceId);
         return Ok(new SigninResult { UserSig = account.UserSig, AccessToken = session.AccessToken, RefreshToken = session.RefreshToken });
     }
