@@ -6,7 +6,8 @@ using RenriRia.Services;
 namespace RenriRia.RenriRiaClient;
 
 /// <summary>
-/// The second step of a sign-in with 2FA on; neither call needs a token.
+/// The second step of a sign-in with 2FA on; neither call needs a token. DeviceId is the
+/// Args' when given, else the config's.
 /// </summary>
 public partial class AccountClient
 {
@@ -15,12 +16,9 @@ public partial class AccountClient
     /// </summary>
     public async Task<MFAOptionResponse> MFAOption(MFAOptionArgs args)
     {
+        DeviceIdRequiredException();
         var request = ToRequest<MFAOptionRequest>(args);
-        if (string.IsNullOrEmpty(request.DeviceId))
-        {
-            DeviceIdRequiredException();
-            request.DeviceId = _renriRiaClient.Config.DeviceId;
-        }
+        request.DeviceId ??= _renriRiaClient.Config.DeviceId;
         return await new AccountService(_renriRiaClient.Config).MFAOption(request);
     }
 
@@ -29,12 +27,9 @@ public partial class AccountClient
     /// </summary>
     public async Task<Verify2FAResponse> Verify2FA(Verify2FAArgs args)
     {
+        DeviceIdRequiredException();
         var request = ToRequest<Verify2FARequet>(args);
-        if (string.IsNullOrEmpty(request.DeviceId))
-        {
-            DeviceIdRequiredException();
-            request.DeviceId = _renriRiaClient.Config.DeviceId;
-        }
+        request.DeviceId ??= _renriRiaClient.Config.DeviceId;
         return await new AccountService(_renriRiaClient.Config).Verify2FA(request);
     }
 }

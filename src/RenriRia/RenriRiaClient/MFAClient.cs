@@ -25,16 +25,14 @@ public class MFAClient : BaseClient
     }
 
     /// <summary>
-    /// Asks for a code, mailed to UserMail, that ConfirmRemove2FA takes; needs no sign-in.
+    /// Asks for a code, mailed to UserMail, that ConfirmRemove2FA takes; needs no sign-in. DeviceId
+    /// is the Args' when given, else the config's.
     /// </summary>
     public async Task<Remove2FASettingResponse> Remove2FASetting(Remove2FASettingArgs args)
     {
+        DeviceIdRequiredException();
         var request = ToRequest<Remove2FASettingRequest>(args);
-        if (string.IsNullOrEmpty(request.DeviceId))
-        {
-            DeviceIdRequiredException();
-            request.DeviceId = _renriRiaClient.Config.DeviceId;
-        }
+        request.DeviceId ??= _renriRiaClient.Config.DeviceId;
         return await new MFAService(_renriRiaClient.Config).Remove2FASetting(request);
     }
 
