@@ -2,10 +2,23 @@
 using RenriRia;
 using RenriRia.CommonTypes;
 using RenriRia.DataModel.Args;
+using RenriRia.DataModel.Args.Account;
+using RenriRia.DataModel.Args.VM;
 using RenriRia.RenriRiaClient;
 
 Settings.RSAPublicCert = File.ReadAllText("stubs/keys/public.pem");
-var client = new RenriRiaClient().WithEndpoint("http://localhost", 2025).WithClientCode("DEMO").Build();
+var client = new RenriRiaClient().WithEndpoint("http://localhost", 2025).WithClientCode("DEMO").WithDeviceId("example").Build();
 
 var version = await client.GetVersion(new GetVersionArgs());
 Console.WriteLine($"API version: {version.Data?.Version} ({version.HttpStatusCode})");
+
+var signin = await client.Account.Signin(new SigninArgs { Email = "admin@demo.test", Password = "Admin#Pass2025", ClientCode = "DEMO" });
+client.WithToken(signin.Data.AccessToken);
+var profile = await client.Account.GetProfile(new GetProfileArgs());
+Console.WriteLine($"Signed in as {profile.Data?.Name} ({profile.HttpStatusCode})");
+
+var vms = await client.VMs.VMs(new VMsArgs { GroupSig = "vmgroup-gpu" });
+Console.WriteLine($"VMs of the group: {string.Join(", ", vms.Data.List.Select(v => v.Name))}");
+
+await client.Object.UploadFile(new UploadFileArgs().WithFilePath("README.md"));
+Console.WriteLine("Uploaded README.md to the stand-in's uploads folder");
