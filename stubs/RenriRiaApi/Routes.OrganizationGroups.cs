@@ -1,4 +1,5 @@
-// Stand-in of the RenriRia API server: an organization's groups of users.
+// Stand-in of the RenriRia API server: an organization's groups of users, and the templates
+// granted to them.
 using RenriRia.DataModel.Request.Organization;
 using RenriRia.DataModel.Result.Organization;
 
@@ -16,7 +17,7 @@ public partial class StandIn
                 throw new Refused("GroupName is required");
             }
             var group = new Group { Id = State.NextId(), GroupSig = State.NewSig(), ClientCode = org.ClientCode, Name = request.GroupName, CreatedBy = caller.Account.Name };
-            group.Members.AddRange((request.UserSigs ?? new()).Select(sig => State.OrgUser(org, sig)));
+            group.Members.AddRange((request.UserSigs ?? new()).Distinct().Select(sig => State.OrgUser(org, sig)));
             State.Groups.Add(group);
             return Ok(new CreateOrgGroupUserResult());
         });
@@ -28,10 +29,7 @@ public partial class StandIn
                 && (string.IsNullOrEmpty(request.Name) || g.Name.Contains(request.Name, StringComparison.OrdinalIgnoreCase))).ToList();
             return Ok(new LoadOrgGroupsResult.LoadOrgGroupsView
             {
-                List = State.Page(groups, request.Page, request.PageSize).Select(g => new LoadOrgGroupsResult.UserGroupView
-                {
-                    GroupId = g.Id, GroupSig = g.GroupSig, GroupName = g.Name, CreatedBy = g.CreatedBy, Member = g.Members.Count, CreatedDate = g.CreatedDate,
-                }).ToList(),
+                List = State.Page(groups, request.Page, request.PageSize).Select(GroupView).ToList(),
                 TotalCount = groups.Count,
                 PageSize = request.PageSize,
             });
@@ -41,9 +39,77 @@ public partial class StandIn
         {
             var org = State.ManagedOrg(caller.Account, request.ClientCode);
             var group = State.OrgGroup(org, request.GroupId);
-            var users = (request.UserSigs ?? new()).Select(sig => State.OrgUser(org, sig)).ToList();
-            group.Members.AddRange(users.Distinct().Where(u => !group.Members.Contains(u)));
+            group.Members.AddRange(OrgUsers(org, request.UserSigs).Where(u => !group.Members.Contains(u)));
             return Ok(new AddOrgStaffToGroupResult());
         });
+
+        Map<RemoveOrgStaffFromGroupRequest>("POST", "OrgManager/RemoveOrgStaffFromGroup", (request, caller) =>
+        {
+            var org = State.ManagedOrg(caller.Account, request.ClientCode);
+            var group = State.OrgGroup(org, request.GroupId);
+            var users = OrgUsers(org, request.UserSigs);
+            if (users.Any(u => !group.Members.Contains(u)))
+            {
+                throw new Refused("Not a member of the group");
+            }
+            group.Members.RemoveAll(users.Contains);
+            return Ok(new RemoveOrgStaffFromGroupResult());
+        });
+
+        Map<UpdateOrgGroupNameRequest>("PUT", "OrgManager/UpdateOrgGroupName", (request, caller) =>
+        {
+            var group = State.OrgGroup(State.ManagedOrg(caller.Account, request.ClientCode), request.GroupId);
+            if (string.IsNullOrEmpty(request.Name))
+            {
+                throw new Refused("Name is required");
+            }
+            group.Name = request.Name;
+            return Ok(State.Copy<UpdateOrgGroupNameResult>(GroupView(group)));
+        });
+
+        Map<DeleteOrgGroupRequest>("DELETE", "OrgManager/DeleteOrgGroup", (request, caller) =>
+        {
+            State.Groups.Remove(State.OrgGroup(State.ManagedOrg(caller.Account, request.ClientCode), request.GroupId));
+            return Ok(new DeleteOrgGroupResult());
+        });
+
+        Map<GrantPermissionsGroupOrgStaffFunctionRequest>("PUT", "OrgManager/GrantPermissionsGroupOrgStaffFunction", (request, caller) =>
+        {
+            var org = State.ManagedOrg(caller.Account, request.ClientCode);
+            State.OrgGroup(org, request.GroupSig).StaffTemplate = Grant(State.OrgTemplate(org, request.TemplateOrgUserFunctionSig), request.FromDate, request.ToDate);
+            return Ok(new GrantPermissionsGroupOrgStaffFunctionResult());
+        });
+
+        Map<ExtendTemplateOrgStaffGroupFunctionRequest>("PUT", "OrgManager/ExtendTemplateOrgStaffGroupFunction", (request, caller) =>
+        {
+            var org = State.ManagedOrg(caller.Account, request.ClientCode);
+            var grant = GrantOf(State.OrgGroup(org, request.GroupSig).StaffTemplate, request.TemplateOrgUserFunctionSig);
+            (grant.FromDate, grant.ToDate) = (request.FromDate ?? grant.FromDate, request.ToDate ?? grant.ToDate);
+            return Ok(new ExtendTemplateOrgStaffGroupFunctionResult());
+        });
+
+        Map<RevokeTemplateOrgStaffGroupFunctionRequest>("DELETE", "OrgManager/RevokeTemplateOrgStaffGroupFunction", (request, caller) =>
+        {
+            var group = State.OrgGroup(State.ManagedOrg(caller.Account, request.ClientCode), request.GroupSig);
+            GrantOf(group.StaffTemplate, request.TemplateOrgUserFunctionSig);
+            group.StaffTemplate = null;
+            return Ok(new RevokeTemplateOrgStaffGroupFunctionResult());
+        });
+
+        Map<LoadOrgStaffGroupPermissionsFunctionRequest>("POST", "OrgManager/LoadOrgStaffGroupPermissionsFunction", (request, caller) =>
+        {
+            var group = State.OrgGroup(State.ManagedOrg(caller.Account, request.ClientCode), request.GroupSig);
+            return Ok(new LoadOrgStaffGroupPermissionsFunctionResult
+            {
+                TemplateId = group.StaffTemplate?.Template.Id,
+                Template = TemplateUse(group.StaffTemplate),
+                List = GrantedFunctions(group.StaffTemplate).Select(State.Copy<RenriRia.DataModel.Models.OrgModels.OrgGroupFunctionView>).ToList(),
+            });
+        });
     }
+
+    private static LoadOrgGroupsResult.UserGroupView GroupView(Group group) => new LoadOrgGroupsResult.UserGroupView
+    {
+        GroupId = group.Id, GroupSig = group.GroupSig, GroupName = group.Name, CreatedBy = group.CreatedBy, Member = group.Members.Count, CreatedDate = group.CreatedDate,
+    };
 }

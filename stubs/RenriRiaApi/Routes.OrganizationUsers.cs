@@ -1,4 +1,5 @@
-// Stand-in of the RenriRia API server: an organization's users.
+// Stand-in of the RenriRia API server: an organization's id and users, and its messages to them.
+using RenriRia.CommonTypes.Enums;
 using RenriRia.DataModel.Errors;
 using RenriRia.DataModel.Request.Organization;
 using RenriRia.DataModel.Result.Organization;
@@ -9,6 +10,8 @@ public partial class StandIn
 {
     private void MapRoutesOrganizationUsers()
     {
+        MapPlain<GetOrgIdRequest>("GET", "Org/GetId", (request, caller) => Ok(new GetOrgIdResult { OrgId = State.Org(request.ClientCode).OrgId }), open: true);
+
         Map<CreateOrgUserRequest>("POST", "OrgManager/CreateUser", (request, caller) =>
         {
             var org = State.ManagedOrg(caller.Account, request.ClientCode);
@@ -50,16 +53,113 @@ public partial class StandIn
             });
         });
 
+        Map<RemoveOrgUserRequest>("DELETE", "OrgManager/RemoveUserFromOrg", (request, caller) =>
+        {
+            var org = State.ManagedOrg(caller.Account, request.ClientCode);
+            var users = OrgUsers(org, request.UserSigs, new RemoveOrgUserError { UserSigs = "UserSigs are required" });
+            if (users.Contains(caller.Account))
+            {
+                throw new Refused("An admin cannot remove itself", new RemoveOrgUserError { UserSigs = caller.Account.UserSig });
+            }
+            State.Accounts.RemoveAll(users.Contains);
+            State.Groups.ForEach(g => g.Members.RemoveAll(users.Contains));
+            foreach (var token in State.Sessions.Where(s => users.Contains(s.Value.Account)).Select(s => s.Key).ToList())
+            {
+                State.Sessions.Remove(token);
+            }
+            return Ok(new RemoveOrgUserResult());
+        });
+
+        Map<ChangeLockedOrgUserRequest>("POST", "OrgManager/ChangeUserLocked", (request, caller) =>
+        {
+            var org = State.ManagedOrg(caller.Account, request.ClientCode);
+            foreach (var user in OrgUsers(org, request.UserSigs, new ChangeLockedOrgUserErrors { UserSigs = "UserSigs are required" }))
+            {
+                user.OrgStatus = request.IsLocked == true ? UserStatus.Locked : UserStatus.Active;
+            }
+            return Ok(new ChangeLockedOrgUserResult());
+        });
+
+        Map<ChangeOrgStaffStatusRequest>("PUT", "OrgManager/ChangeOrgStaffStatus", (request, caller) =>
+        {
+            var user = State.OrgUser(State.ManagedOrg(caller.Account, request.ClientCode), request.UserSig);
+            if (request.Status is null or OrgStaffStatus.All)
+            {
+                throw new Refused("Status is required");
+            }
+            user.OrgStatus = (UserStatus)(byte)request.Status.Value;
+            return Ok(new ChangeOrgStaffStatusResult());
+        });
+
+        Map<CheckRoleOrgUserRequest>("POST", "OrgManager/CheckUserRole", (request, caller) =>
+        {
+            var org = State.MemberOrg(caller.Account, request.ClientCode);
+            var user = string.IsNullOrEmpty(request.UserSig) ? caller.Account : State.OrgUser(org, request.UserSig);
+            return Ok(new CheckRoleOrgUserResult { IsUserRole = user.OrgRole == request.Role });
+        });
+
         // Also answers UserService's UserInfoRequest, which sends only UserSig.
         Map<UserOrgInfoRequest>("POST", "User/UserInfo", (request, caller) =>
         {
-            var user = State.User(request.UserSig);
+            var user = State.OrgUser(State.Org(caller.Account.ClientCode), request.UserSig);
             return Ok(new UserOrgResult.UserResultView
             {
                 UserId = user.Id, UserSig = user.UserSig, UserLogin = user.Email, Account = user.Email, Email = user.Email,
                 Name = user.Name, FirstName = user.FirstName, LastName = user.LastName, Phone = user.Phone,
-                Verified = user.Verified, Status = (int)user.OrgStatus, Attribute = (int)user.OrgRole, CreatedDate = user.CreatedDate,
+                Verified = user.Verified, Status = (int)user.OrgStatus, Attribute = (int)user.OrgRole, CreatedDate = user.JoinedDate,
             });
         });
+
+        Map<CreateOrgUserNotiRequest>("POST", "OrgManager/CreateNotification", (request, caller) =>
+        {
+            var org = State.ManagedOrg(caller.Account, request.ClientCode);
+            if (string.IsNullOrEmpty(request.Message))
+            {
+                throw new Refused("Message is required", new CreateOrgUserNotiError { Message = "Message is required" });
+            }
+            var to = request.ToAll == true ? State.Accounts.Where(a => a.ClientCode == org.ClientCode && a.Verified).ToList()
+                : OrgUsers(org, request.ToSignatures, new CreateOrgUserNotiError { ToSignatures = "ToSignatures are required" });
+            org.StaffNotifications.Add(new StaffNotification { NotiSig = State.NewSig(), SenderName = caller.Account.Name, Message = request.Message, To = to, OnDate = State.Now() });
+            return Ok(new CreateOrgUserNotiResult());
+        });
+
+        Map<LoadOrgUserNotiRequest>("POST", "OrgManager/LoadNotifications", (request, caller) =>
+        {
+            var org = State.ManagedOrg(caller.Account, request.ClientCode);
+            var notes = org.StaffNotifications.Where(n => string.IsNullOrEmpty(request.Message) || n.Message.Contains(request.Message, StringComparison.OrdinalIgnoreCase)).ToList();
+            return Ok(new LoadOrgUserNotiResult.OrgUserNotiResult
+            {
+                List = State.Page(notes, request.Page, request.PageSize).Select(n => new LoadOrgUserNotiResult.OrgUserNotiItem
+                {
+                    NotiSig = n.NotiSig, SenderName = n.SenderName, Message = n.Message, SendUserQuantity = n.To.Count, Status = NotiStatus.Active, OnDate = n.OnDate,
+                }).ToList(),
+                TotalCount = notes.Count,
+                PageSize = request.PageSize ?? RenriRia.CommonTypes.Consts.PageSize,
+            });
+        });
+
+        Map<RemoveOrgUserNotiRequest>("DELETE", "OrgManager/DeleteNotification", (request, caller) =>
+        {
+            var org = State.ManagedOrg(caller.Account, request.ClientCode);
+            if (request.Signatures == null || request.Signatures.Count == 0 || request.Signatures.Any(sig => org.StaffNotifications.All(n => n.NotiSig != sig)))
+            {
+                throw new Refused("Unknown notification", new RemoveOrgUserNotiError { Signatures = "Unknown notification" });
+            }
+            org.StaffNotifications.RemoveAll(n => request.Signatures.Contains(n.NotiSig));
+            return Ok(new RemoveOrgUserNotiResult());
+        });
+    }
+
+    /// <summary>
+    /// The organization's users named by a list of UserSigs, refused with the error when the list
+    /// is empty.
+    /// </summary>
+    private List<Account> OrgUsers(Organization org, List<string>? userSigs, object? error = null)
+    {
+        if (userSigs == null || userSigs.Count == 0)
+        {
+            throw new Refused("No users given", error);
+        }
+        return userSigs.Distinct().Select(sig => State.OrgUser(org, sig)).ToList();
     }
 }
