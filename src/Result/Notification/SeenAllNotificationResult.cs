@@ -1,6 +1,9 @@
 namespace RenriRia.DataModel.Result.Notification
 {
-    public class SeenAllNotificationResult
+    /// <summary>
+    /// The requested page of the user's notifications, after all were marked seen.
+    /// </summary>
+    public class SeenAllNotificationResult : LoadNotificationResult.NotificationResult
     {
     }
 }

@@ -2,5 +2,9 @@ namespace RenriRia.DataModel.Result.NotificationManager
 {
     public class CreateNotiAttachmentExtractResult
     {
+        /// <summary>
+        /// The notification sent, for NotificationDetail and the read/unread lists.
+        /// </summary>
+        public string NotiSig { get; set; }
     }
 }

@@ -2,5 +2,9 @@ namespace RenriRia.DataModel.Result.NotificationManager
 {
     public class CreateScheduleNotificationToOrgResult
     {
+        /// <summary>
+        /// The schedule, for ModifyScheduleNotificationOrg and DeleteScheduleNotificationOrg.
+        /// </summary>
+        public string ScheduleSig { get; set; }
     }
 }

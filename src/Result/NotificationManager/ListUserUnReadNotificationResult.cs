@@ -2,7 +2,10 @@ namespace RenriRia.DataModel.Result.NotificationManager
 {
     public class ListUserUnReadNotificationResult
     {
-        public class NotificationDetailWithUserView
+        /// <summary>
+        /// Same shape as the read list; List holds the users who have not read it yet.
+        /// </summary>
+        public class NotificationDetailWithUserView : ListUserReadNotificationResult.NotificationDetailWithUserView
         {
         }
     }
