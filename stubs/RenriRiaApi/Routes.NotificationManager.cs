@@ -137,7 +137,7 @@ public partial class StandIn
     /// </summary>
     private void MapRoutesNotificationEvents()
     {
-        MapTyped<CreateNotiAttachmentExtractRequest>("POST", "NotificationManager/CreateNotiAttachmentExtract", m => new CreateNotiAttachmentExtractError(), (request, caller) =>
+        MapTyped<CreateNotiAttachmentExtractRequest>("POST", "NotificationManager/CreateNotiAttachmentExtract", _ => new CreateNotiAttachmentExtractError(), (request, caller) =>
         {
             var org = caller.Account.ClientCode;
             var sent = State.Send(org, caller.Account, $"Extract {request.Name}: status {request.Status}, {request.ErrorFile} file(s) with errors",
@@ -149,7 +149,7 @@ public partial class StandIn
             return Ok(new CreateNotiAttachmentExtractResult { NotiSig = sent.NotiSig });
         });
 
-        MapTyped<CreateNotiRealTimeDataUpdateRequest>("POST", "NotificationManager/CreateNotiRealTimeDataUpdate", m => new CreateNotiRealTimeDataUpdateError(), (request, caller) =>
+        MapTyped<CreateNotiRealTimeDataUpdateRequest>("POST", "NotificationManager/CreateNotiRealTimeDataUpdate", _ => new CreateNotiRealTimeDataUpdateError(), (request, caller) =>
         {
             var org = caller.Account.ClientCode;
             var users = (request.UserIds ?? []).Select(id => (State.Accounts.FirstOrDefault(a => a.Id == id) ?? throw new Refused("Unknown user")).UserSig);
@@ -162,7 +162,7 @@ public partial class StandIn
             return Ok(new CreateNotiRealTimeDataUpdateResult { NotiSig = sent.NotiSig });
         });
 
-        MapTyped<CreateNotiImportOrUploadRequest>("POST", "NotificationManager/CreateNotiImportOrUploadData", m => new CreateNotiImportOrUploadError(), (request, caller) =>
+        MapTyped<CreateNotiImportOrUploadRequest>("POST", "NotificationManager/CreateNotiImportOrUploadData", _ => new CreateNotiImportOrUploadError(), (request, caller) =>
         {
             var org = caller.Account.ClientCode;
             var group = State.Groups.FirstOrDefault(g => g.Id == request.GroupId)?.Name;
@@ -172,7 +172,7 @@ public partial class StandIn
         });
 
         // Its Response's Data is a profile (GetProfileResult), which this call has none of to give.
-        MapTyped<CreateNotiSignupOrgRequest>("POST", "NotificationManager/CreateNotiSignupOrg", m => new CreateNotiSignupOrgError(), (request, caller) =>
+        MapTyped<CreateNotiSignupOrgRequest>("POST", "NotificationManager/CreateNotiSignupOrg", _ => new CreateNotiSignupOrgError(), (request, caller) =>
         {
             var org = caller.Account.ClientCode;
             var signup = request.SignupOrgAttachment ?? throw new Refused("SignupOrgAttachment is required");

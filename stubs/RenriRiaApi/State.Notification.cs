@@ -31,7 +31,8 @@ public class Delivery
 }
 
 /// <summary>
-/// A notification that goes out to its recipients once SentOnDate (Unix milliseconds) has passed.
+/// A notification that goes out to its recipients once SentOnDate (Unix milliseconds) has passed;
+/// the recipients are fixed when it is made.
 /// </summary>
 public class ScheduledNotification
 {
@@ -63,7 +64,7 @@ public partial class State
     {
         if (toAll == true)
         {
-            return Accounts.Where(a => a.ClientCode == clientCode).ToList();
+            return Accounts.Where(a => a.ClientCode == clientCode && a.Verified).ToList();
         }
         var users = (userSigs ?? []).Select(User).Concat((groupSigs ?? []).SelectMany(s => Group(s).Members)).Distinct().ToList();
         return users.Count > 0 ? users : throw new Refused("No recipients");
