@@ -16,8 +16,8 @@ public partial class AccountClient
     /// </summary>
     public async Task<MFAOptionResponse> MFAOption(MFAOptionArgs args)
     {
-        DeviceIdRequiredException();
         var request = ToRequest<MFAOptionRequest>(args);
+        DeviceIdRequiredException();
         request.DeviceId ??= _renriRiaClient.Config.DeviceId;
         return await new AccountService(_renriRiaClient.Config).MFAOption(request);
     }
@@ -27,8 +27,8 @@ public partial class AccountClient
     /// </summary>
     public async Task<Verify2FAResponse> Verify2FA(Verify2FAArgs args)
     {
-        DeviceIdRequiredException();
         var request = ToRequest<Verify2FARequet>(args);
+        DeviceIdRequiredException();
         request.DeviceId ??= _renriRiaClient.Config.DeviceId;
         return await new AccountService(_renriRiaClient.Config).Verify2FA(request);
     }

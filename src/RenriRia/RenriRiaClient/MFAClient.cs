@@ -19,8 +19,8 @@ public class MFAClient : BaseClient
     /// </summary>
     public async Task<Setting2FAResponse> Setting2FA(Setting2FAArgs args)
     {
-        TokenRequiredException();
         var request = ToRequest<Setting2FARequest>(args);
+        TokenRequiredException();
         return await new MFAService(_renriRiaClient.Config).Setting2FA(request);
     }
 
@@ -30,8 +30,8 @@ public class MFAClient : BaseClient
     /// </summary>
     public async Task<Remove2FASettingResponse> Remove2FASetting(Remove2FASettingArgs args)
     {
-        DeviceIdRequiredException();
         var request = ToRequest<Remove2FASettingRequest>(args);
+        DeviceIdRequiredException();
         request.DeviceId ??= _renriRiaClient.Config.DeviceId;
         return await new MFAService(_renriRiaClient.Config).Remove2FASetting(request);
     }
@@ -50,8 +50,8 @@ public class MFAClient : BaseClient
     /// </summary>
     public async Task<UserRemoveMFAResponse> UserRemove2FASetting(UserRemoveMFAArgs args)
     {
-        TokenRequiredException();
         var request = ToRequest<UserRemoveMFARequest>(args);
+        TokenRequiredException();
         return await new MFAService(_renriRiaClient.Config).UserRemove2FASetting(request);
     }
 
@@ -60,8 +60,8 @@ public class MFAClient : BaseClient
     /// </summary>
     public async Task<AdminRemoveUserMFAResponse> AdminRemoveUserMFA(AdminRemoveUserMFAArgs args)
     {
-        TokenRequiredException();
         var request = ToRequest<AdminRemoveUserMFARequest>(args);
+        TokenRequiredException();
         return await new MFAService(_renriRiaClient.Config).AdminRemoveUserMFA(request);
     }
 }

@@ -18,31 +18,31 @@ public class UserClient : BaseClient
 
     public async Task<ChangeLanguageResponse> ChangeLanguage(ChangeLanguageArgs args)
     {
-        TokenRequiredException();
         var request = ToRequest<ChangeLanguageRequest>(args);
+        TokenRequiredException();
         request.DeviceId ??= _renriRiaClient.Config.DeviceId;
         return await new UserService(_renriRiaClient.Config).ChangeLanguage(request);
     }
 
     public async Task<ListOrgStaffForCreateOrAddGroupResponse> ListOrgStaffForCreateOrAddGroup(ListOrgStaffForCreateOrAddGroupArgs args)
     {
-        TokenRequiredException();
         var request = ToRequest<ListOrgStaffForCreateOrAddGroupRequest>(args);
+        TokenRequiredException();
         request.ClientCode ??= _renriRiaClient.Config.ClientCode;
         return await new UserService(_renriRiaClient.Config).ListOrgStaffForCreateOrAddGroup(request);
     }
 
     public async Task<ListUserOnTheGroupResponse> ListUserOnTheGroup(ListUserOnTheGroupArgs args)
     {
-        TokenRequiredException();
         var request = ToRequest<ListUserOnTheGroupRequest>(args);
+        TokenRequiredException();
         return await new UserService(_renriRiaClient.Config).ListUserOnTheGroup(request);
     }
 
     public async Task<UserInfoResponse> UserInfo(UserInfoArgs args)
     {
-        TokenRequiredException();
         var request = ToRequest<UserInfoRequest>(args);
+        TokenRequiredException();
         return await new UserService(_renriRiaClient.Config).UserInfo(request);
     }
 }

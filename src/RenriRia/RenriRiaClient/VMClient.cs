@@ -16,36 +16,36 @@ public class VMClient : BaseClient
 
     public async Task<VMGroupsResponse> VMGroups(VMGroupsArgs args)
     {
-        TokenRequiredException();
         var request = ToRequest<VMGroupsRequest>(args);
+        TokenRequiredException();
         return await new VMService(_renriRiaClient.Config).VMGroups(request);
     }
 
     public async Task<VMGroupResponse> VMGroup(VMGroupArgs args)
     {
-        TokenRequiredException();
         var request = ToRequest<VMGroupRequest>(args);
+        TokenRequiredException();
         return await new VMService(_renriRiaClient.Config).VMGroup(request);
     }
 
     public async Task<VMsResponse> VMs(VMsArgs args)
     {
-        TokenRequiredException();
         var request = ToRequest<VMsRequest>(args);
+        TokenRequiredException();
         return await new VMService(_renriRiaClient.Config).VMs(request);
     }
 
     public async Task<VMInfoResponse> VMInfo(VMInfoArgs args)
     {
-        TokenRequiredException();
         var request = ToRequest<VMInfoRequest>(args);
+        TokenRequiredException();
         return await new VMService(_renriRiaClient.Config).VMInfo(request);
     }
 
     public async Task<VirtualMachineAMIResponse> VirtualMachineAMI(VirtualMachineAMIArgs args)
     {
-        TokenRequiredException();
         var request = ToRequest<VirtualMachineAMIRequest>(args);
+        TokenRequiredException();
         return await new VMService(_renriRiaClient.Config).VirtualMachineAMI(request);
     }
 }
