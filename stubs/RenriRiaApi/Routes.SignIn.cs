@@ -1,4 +1,5 @@
 // Stand-in of the RenriRia API server: sign-in by email and password.
+using RenriRia.CommonTypes.Enums;
 using RenriRia.DataModel.Errors;
 using RenriRia.DataModel.Request.Account;
 using RenriRia.DataModel.Result.Account;
@@ -15,6 +16,10 @@ public partial class StandIn
             if (account == null || account.Password != request.Password)
             {
                 throw new Refused("Wrong email or password", new SigninError { Email = request.Email, Password = "Wrong email or password" });
+            }
+            if (account.OrgStatus == UserStatus.Locked)
+            {
+                throw new Refused("The account is locked", new SigninError { Email = request.Email });
             }
             return SignInReply(account, request.DeviceId);
         }, open: true);

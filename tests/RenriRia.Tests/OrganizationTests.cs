@@ -2,6 +2,7 @@ using System.ComponentModel.DataAnnotations;
 using System.Net;
 using RenriRia;
 using RenriRia.CommonTypes.Enums;
+using RenriRia.DataModel.Args.Account;
 using RenriRia.DataModel.Args.Organization;
 using RenriRia.DataModel.Models.OrgModels;
 using RenriRia.RenriRiaClient;
@@ -49,6 +50,8 @@ public class OrganizationTests(StandInFixture fixture)
         Assert.Equal((2, users[1]), (page.Data.TotalCount, Assert.Single(page.Data.List).UserSig));
         await org.ChangeLockedUsers(new ChangeLockedOrgUserArgs { UserSigs = [users[0]], IsLocked = true });
         Assert.Equal(UserStatus.Locked, (await org.LoadUsers(new LoadOrgUserArgs { Email = email })).Data.List[0].Status);
+        var lockedSignin = await fixture.Client().Account.Signin(new SigninArgs { Email = email, Password = Password, ClientCode = StandInFixture.ClientCode });
+        Assert.Equal((HttpStatusCode.BadRequest, null), (lockedSignin.HttpStatusCode, lockedSignin.Data?.AccessToken));
         Assert.True((await org.CheckRoleUser(new CheckRoleOrgUserArgs { UserSig = users[0], Role = OrgStaffRoleAttributes.User })).Data.IsUserRole);
         await org.RemoveUsers(new RemoveOrgUserArgs { UserSigs = [users[1]] });
         Assert.Equal(1, (await org.LoadUsers(new LoadOrgUserArgs { Email = email[..13] })).Data.TotalCount);
