@@ -3,6 +3,7 @@ using RenriRia;
 using RenriRia.CommonTypes;
 using RenriRia.DataModel.Args;
 using RenriRia.DataModel.Args.Account;
+using RenriRia.DataModel.Args.Notification;
 using RenriRia.DataModel.Args.VM;
 using RenriRia.RenriRiaClient;
 
@@ -16,6 +17,9 @@ var signin = await client.Account.Signin(new SigninArgs { Email = "admin@demo.te
 client.WithToken(signin.Data.AccessToken);
 var profile = await client.Account.GetProfile(new GetProfileArgs());
 Console.WriteLine($"Signed in as {profile.Data?.Name} ({profile.HttpStatusCode})");
+
+var notifications = await client.Notification.LoadNotifications(new LoadNotificationArgs { Page = 1 });
+Console.WriteLine($"Notifications: {notifications.Data?.TotalCount} ({notifications.HttpStatusCode})");
 
 var vms = await client.VMs.VMs(new VMsArgs { GroupSig = "vmgroup-gpu" });
 Console.WriteLine($"VMs of the group: {string.Join(", ", vms.Data.List.Select(v => v.Name))}");
