@@ -17,7 +17,7 @@ public partial class StandIn
                 Signature = State.NewSig(),
                 Content = request.Content,
                 CreatedById = caller.Session?.Account.Id,
-                CreatedDate = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds()
+                CreatedDate = State.Now()
             };
             State.Feedbacks.Add(feedback);
             return Ok(feedback);

@@ -19,7 +19,7 @@ public partial class StandIn
         {
             State.DeliverDue();
             var org = State.Org(request.ClientCode).ClientCode;
-            var sent = State.Notifications.Where(n => n.ClientCode == org && MessageMatches(n.Message, request.Message)).Reverse().ToList();
+            var sent = State.Notifications.Where(n => n.ClientCode == org && State.Matches(n.Message, request.Message)).Reverse().ToList();
             return Ok(new LoadNotiSendByOrgResult.ListNotificationSendByOrgResult
             {
                 List = State.Page(sent, request.Page, request.PageSize).Select(n => DetailView(n, new NotificationDetailResult.NotificationDetailView())).ToList(),
@@ -84,7 +84,7 @@ public partial class StandIn
         {
             State.DeliverDue();
             var org = State.Org(request.ClientCode).ClientCode;
-            var schedules = State.Schedules.Where(s => s.ClientCode == org && MessageMatches(s.Message, request.Message)).ToList();
+            var schedules = State.Schedules.Where(s => s.ClientCode == org && State.Matches(s.Message, request.Message)).ToList();
             return Ok(new LoadScheduleNotificationOrgResult.ScheduleNotificationResponseViewResult
             {
                 List = State.Page(schedules, request.Page, request.PageSize).Select(s => new LoadScheduleNotificationOrgResult.ScheduleNotificationView
@@ -199,12 +199,6 @@ public partial class StandIn
             }
         });
     }
-
-    /// <summary>
-    /// Whether a message holds the searched text; an empty search holds all.
-    /// </summary>
-    private static bool MessageMatches(string message, string? search) =>
-        string.IsNullOrEmpty(search) || message.Contains(search, StringComparison.OrdinalIgnoreCase);
 
     private ScheduledNotification NewSchedule(string org, Caller caller, string message, Language? language, List<Account> recipients)
     {

@@ -26,7 +26,7 @@ public partial class StandIn
         {
             var org = State.ManagedOrg(caller.Account, request.ClientCode);
             var groups = State.Groups.Where(g => g.ClientCode == org.ClientCode
-                && (string.IsNullOrEmpty(request.Name) || g.Name.Contains(request.Name, StringComparison.OrdinalIgnoreCase))).ToList();
+                && State.Matches(g.Name, request.Name)).ToList();
             return Ok(new LoadOrgGroupsResult.LoadOrgGroupsView
             {
                 List = State.Page(groups, request.Page, request.PageSize).Select(GroupView).ToList(),

@@ -17,7 +17,7 @@ public partial class StandIn
         {
             var org = State.ManagedOrg(caller.Account, request.ClientCode, request.OrgSig);
             var templates = org.Templates.Where(t => (request.TemplateId == null || t.Id == request.TemplateId)
-                && (string.IsNullOrEmpty(request.Name) || t.Name.Contains(request.Name, StringComparison.OrdinalIgnoreCase))).ToList();
+                && State.Matches(t.Name, request.Name)).ToList();
             return Ok(new TemplateOrgUserFunctionsResult.TemplateOrgUserFunctionsResultView
             {
                 TotalCount = templates.Count,

@@ -36,8 +36,8 @@ public partial class StandIn
         {
             var org = State.ManagedOrg(caller.Account, request.ClientCode);
             var users = State.Accounts.Where(a => a.ClientCode == org.ClientCode && a.Verified
-                && (string.IsNullOrEmpty(request.Name) || a.Name.Contains(request.Name, StringComparison.OrdinalIgnoreCase))
-                && (string.IsNullOrEmpty(request.Email) || a.Email.Contains(request.Email, StringComparison.OrdinalIgnoreCase))
+                && State.Matches(a.Name, request.Name)
+                && State.Matches(a.Email, request.Email)
                 && (request.Status == null || a.OrgStatus == request.Status)
                 && (request.SystemStatus == null || a.OrgStatus == request.SystemStatus)
                 && (request.Role == null || a.OrgRole == request.Role)).ToList();
@@ -126,7 +126,7 @@ public partial class StandIn
         Map<LoadOrgUserNotiRequest>("POST", "OrgManager/LoadNotifications", (request, caller) =>
         {
             var org = State.ManagedOrg(caller.Account, request.ClientCode);
-            var notes = org.StaffNotifications.Where(n => string.IsNullOrEmpty(request.Message) || n.Message.Contains(request.Message, StringComparison.OrdinalIgnoreCase)).ToList();
+            var notes = org.StaffNotifications.Where(n => State.Matches(n.Message, request.Message)).ToList();
             return Ok(new LoadOrgUserNotiResult.OrgUserNotiResult
             {
                 List = State.Page(notes, request.Page, request.PageSize).Select(n => new LoadOrgUserNotiResult.OrgUserNotiItem

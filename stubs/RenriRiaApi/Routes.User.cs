@@ -42,7 +42,7 @@ public partial class StandIn
     /// </summary>
     private static (List<UserGroupMemberInfo>, int) MemberPage(IEnumerable<Account> users, string? userLogin, string? name, string? email, int? page, int? pageSize)
     {
-        var found = users.Where(a => Matches(a.Email, userLogin) && Matches(a.Name, name) && Matches(a.Email, email)).ToList();
+        var found = users.Where(a => State.Matches(a.Email, userLogin) && State.Matches(a.Name, name) && State.Matches(a.Email, email)).ToList();
         return (State.Page(found, page, pageSize).Select(a => new UserGroupMemberInfo
         {
             UserSig = a.UserSig, UserLogin = a.Email, Name = a.Name, Phone = a.Phone, Email = a.Email,

@@ -10,7 +10,7 @@ public partial class StandIn
     private void MapRoutesVM()
     {
         Map<VMGroupsRequest>("GET", "VM/VMGroups", (request, caller) => Ok(State.VMCatalog.Groups
-            .Where(g => Matches(g.Result.GroupName, request.Name))
+            .Where(g => State.Matches(g.Result.GroupName, request.Name))
             .Where(g => request.Status == null || g.Result.Status == (byte)request.Status)
             .Where(g => request.Type == null || g.Result.Type == (byte)request.Type)
             .Select(g => g.Result).ToList()));
@@ -18,16 +18,10 @@ public partial class StandIn
         Map<VMsRequest>("GET", "VM/VMs", (request, caller) =>
         {
             var groupId = State.VMCatalog.Group(request.GroupSig).Result.GroupId;
-            var list = State.VMCatalog.VMs.Where(v => v.Result.GroupId == groupId && Matches(v.Result.Name, request.Name)).Select(v => v.Row()).ToList();
+            var list = State.VMCatalog.VMs.Where(v => v.Result.GroupId == groupId && State.Matches(v.Result.Name, request.Name)).Select(v => v.Row()).ToList();
             return Ok(new VMsResult.VMsResultView { List = list, TotalCount = list.Count });
         });
         Map<VMInfoRequest>("GET", "VM/VMInfo", (request, caller) => Ok(State.VMCatalog.VM(request.Sig, (byte?)request.Status).Result));
         Map<VirtualMachineAMIRequest>("GET", "VM/VirtualMachineAMI", (request, caller) => Ok(State.VMCatalog.AMI(request.Sig).Result));
     }
-
-    /// <summary>
-    /// True when no filter is sent or the text holds it, ignoring case.
-    /// </summary>
-    private static bool Matches(string? text, string? filter) =>
-        filter == null || (text ?? "").Contains(filter, StringComparison.OrdinalIgnoreCase);
 }

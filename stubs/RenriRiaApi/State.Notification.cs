@@ -72,7 +72,7 @@ public partial class State
 
     public SentNotification Send(string clientCode, Account sender, string message, Language? language, List<Account> recipients)
     {
-        var notification = new SentNotification { Id = NextId(), NotiSig = NewSig(), ClientCode = clientCode, Sender = sender, Message = message, Language = language, OnDate = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() };
+        var notification = new SentNotification { Id = NextId(), NotiSig = NewSig(), ClientCode = clientCode, Sender = sender, Message = message, Language = language, OnDate = Now() };
         notification.Deliveries.AddRange(recipients.Select(u => new Delivery { User = u }));
         Notifications.Add(notification);
         return notification;
@@ -83,7 +83,7 @@ public partial class State
     /// </summary>
     public void DeliverDue()
     {
-        foreach (var schedule in Schedules.Where(s => s.NotiSig == null && s.SentOnDate <= DateTimeOffset.UtcNow.ToUnixTimeMilliseconds()))
+        foreach (var schedule in Schedules.Where(s => s.NotiSig == null && s.SentOnDate <= Now()))
         {
             schedule.NotiSig = Send(schedule.ClientCode, schedule.Sender, schedule.Message, schedule.Language, schedule.Recipients).NotiSig;
         }

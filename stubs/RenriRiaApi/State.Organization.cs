@@ -148,6 +148,12 @@ public partial class State
         org.Templates.FirstOrDefault(t => t.Signature == signature) ?? throw new Refused("Unknown template");
 
     /// <summary>
+    /// True when no filter is sent or the text holds it, ignoring case.
+    /// </summary>
+    public static bool Matches(string? text, string? filter) =>
+        string.IsNullOrEmpty(filter) || (text ?? "").Contains(filter, StringComparison.OrdinalIgnoreCase);
+
+    /// <summary>
     /// One page of items; Page counts from 1, and 0 (not sent) is the first page.
     /// </summary>
     public static List<T> Page<T>(IEnumerable<T> items, int? page, int? pageSize)
