@@ -53,10 +53,7 @@ public partial class StandIn
 
         Map<AdminRemoveUserMFARequest>("POST", "MFA/AdminRemoveUserMFA", (request, caller) =>
         {
-            if (!MFAAccountInOrg(caller.Account, request.ClientCode).IsAdmin)
-            {
-                throw new Refused("Only an admin of the organization may do this");
-            }
+            State.ManagedOrg(caller.Account, request.ClientCode);
             var account = MFAAccountInOrg(State.User(request.UserSig), request.ClientCode);
             account.Enable2FA = false;
             return Ok(new AdminRemoveUserMFAResult { UserSig = account.UserSig, Enable2FA = account.Enable2FA });
@@ -93,6 +90,7 @@ public partial class StandIn
     /// </summary>
     private Account MFAAccountInOrg(Account account, string? clientCode)
     {
-        return State.Org(clientCode).ClientCode == account.ClientCode ? account : throw new Refused("Not a user of this organization");
+        State.MemberOrg(account, clientCode);
+        return account;
     }
 }
