@@ -63,12 +63,13 @@ namespace RenriRia
 
         /// <summary>
         /// Checks the Args' [Required] marks, so an empty field throws ValidationException before
-        /// anything is sent, then copies the Args' same-named fields into a new request.
+        /// anything is sent, then copies the Args' same-named fields into a new request. A field that
+        /// the Args hold as null keeps the request's own value.
         /// </summary>
         internal static TRequest ToRequest<TRequest>(object args)
         {
             Validator.ValidateObject(args, new ValidationContext(args), true);
-            return JsonConvert.DeserializeObject<TRequest>(JsonConvert.SerializeObject(args))!;
+            return JsonConvert.DeserializeObject<TRequest>(JsonConvert.SerializeObject(args, new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore }))!;
         }
     }
 }

@@ -102,6 +102,17 @@ public class AccountTests(StandInFixture fixture)
     }
 
     [Fact]
+    public async Task RecoveryPasswordWithANullLanguageIsSentAndMailsACode()
+    {
+        var email = await NewUser();
+
+        var recovery = await fixture.Client().Account.RecoveryPassword(new RecoveryPasswordArgs { ClientCode = StandInFixture.ClientCode, Email = email, Language = null });
+
+        Assert.Equal(HttpStatusCode.OK, recovery.HttpStatusCode);
+        Assert.Equal("Password recovery code", fixture.StandIn.State.Mails.Last(m => m.To == email).Subject);
+    }
+
+    [Fact]
     public async Task AnEmptyRequiredFieldOrAMissingTokenThrowsBeforeSending()
     {
         var account = fixture.Client().Account;

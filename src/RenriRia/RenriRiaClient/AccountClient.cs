@@ -43,6 +43,8 @@ public partial class AccountClient : BaseClient, IAccountOperations
     public async Task<ResendVerificationCodeResponse> ResendVerificationCode(ResendVerificationCodeArgs args)
     {
         var request = ToRequest<ResendVerificationCodeRequest>(args);
+        DeviceIdRequiredException();
+        request.DeviceId ??= _renriRiaClient.Config.DeviceId;
         return await new AccountService(_renriRiaClient.Config).ResendVerificationCode(request);
     }
 
@@ -127,6 +129,8 @@ public partial class AccountClient : BaseClient, IAccountOperations
     public async Task<ResetPasswordResponse> ResetPassword(ResetPasswordArgs args)
     {
         var request = ToRequest<ResetPasswordRequest>(args);
+        DeviceIdRequiredException();
+        request.DeviceId ??= _renriRiaClient.Config.DeviceId;
         return await new AccountService(_renriRiaClient.Config).ResetPassword(request);
     }
 }

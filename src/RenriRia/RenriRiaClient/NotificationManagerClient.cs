@@ -62,7 +62,10 @@ public class NotificationManagerClient : BaseClient, INotificationManagerOperati
     {
         var request = ToRequest<CreateNotificationRequest>(args);
         TokenRequiredException();
-        request.ClientCode ??= _renriRiaClient.Config.ClientCode;
+        if (string.IsNullOrEmpty(request.ClientCode))
+        {
+            request.ClientCode = _renriRiaClient.Config.ClientCode;
+        }
         return await new NotificationManagerService(_renriRiaClient.Config).CreateNotification(request);
     }
 
@@ -77,7 +80,10 @@ public class NotificationManagerClient : BaseClient, INotificationManagerOperati
     {
         var request = ToRequest<ScheduleNotificationRequest>(args);
         TokenRequiredException();
-        request.ClientCode ??= _renriRiaClient.Config.ClientCode;
+        if (string.IsNullOrEmpty(request.ClientCode))
+        {
+            request.ClientCode = _renriRiaClient.Config.ClientCode;
+        }
         return await new NotificationManagerService(_renriRiaClient.Config).ScheduleNotification(request);
     }
 
