@@ -88,8 +88,14 @@ public partial class StandIn
             return Ok(new ChangePasswordResult());
         });
 
+        // The account's own functions, and those granted to it directly, through its template and
+        // through its groups' templates.
         Map<GetFunctionRequest>("GET", "User/Functions", (request, caller) =>
-            Ok(new GetFunctionResult { Functions = caller.Account.Functions }));
+        {
+            var account = caller.Account;
+            var groups = State.Groups.Where(g => g.Members.Contains(account)).SelectMany(g => GrantedFunctions(g.StaffTemplate));
+            return Ok(new GetFunctionResult { Functions = account.Functions.Concat(account.StaffPermissions).Concat(GrantedFunctions(account.StaffTemplate)).Concat(groups).ToList() });
+        });
 
         Map<ChangePasswordRequest>("PUT", "User/ChangePassword", (request, caller) =>
         {

@@ -27,7 +27,7 @@ public partial class StandIn
 
         Map<SeenAllNotificationRequest>("PUT", "Noti/SeenAllNotification", (request, caller) =>
         {
-            foreach (var delivery in State.Notifications.SelectMany(n => n.Deliveries).Where(d => d.User.UserSig == caller.Account.UserSig))
+            foreach (var delivery in State.Notifications.SelectMany(n => n.Deliveries).Where(d => d.User.UserSig == caller.Account.UserSig && !d.Deleted))
             {
                 delivery.IsSeen = true;
             }
@@ -37,7 +37,7 @@ public partial class StandIn
         Map<DeleteNotificationRequest>("DELETE", "Noti/DeleteNotification", (request, caller) =>
         {
             var (notification, delivery) = Received(request.Signature, caller);
-            notification.Deliveries.Remove(delivery);
+            delivery.Deleted = true;
             return Ok(new DeleteNotificationResult());
         });
 
@@ -65,7 +65,7 @@ public partial class StandIn
     private (SentNotification Notification, Delivery Delivery) Received(string? signature, Caller caller)
     {
         var notification = State.Notifications.FirstOrDefault(n => n.NotiSig == signature);
-        var delivery = notification?.Deliveries.FirstOrDefault(d => d.User.UserSig == caller.Account.UserSig);
+        var delivery = notification?.Deliveries.FirstOrDefault(d => d.User.UserSig == caller.Account.UserSig && !d.Deleted);
         return delivery != null ? (notification!, delivery) : throw new Refused("Unknown notification");
     }
 
@@ -76,7 +76,7 @@ public partial class StandIn
     {
         State.DeliverDue();
         var received = State.Notifications.AsEnumerable().Reverse()
-            .SelectMany(n => n.Deliveries.Where(d => d.User.UserSig == caller.Account.UserSig).Select(d => UserView(n, d))).ToList();
+            .SelectMany(n => n.Deliveries.Where(d => d.User.UserSig == caller.Account.UserSig && !d.Deleted).Select(d => UserView(n, d))).ToList();
         result.List = State.Page(received, page, pageSize);
         result.TotalCount = received.Count;
         result.PageSize = pageSize ?? Consts.PageSize;

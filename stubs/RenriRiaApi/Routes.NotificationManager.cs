@@ -18,7 +18,7 @@ public partial class StandIn
         Map<LoadNotiSendByOrgRequest>("POST", "NotificationManager/LoadNotiSendByOrg", (request, caller) =>
         {
             State.DeliverDue();
-            var org = State.Org(request.ClientCode).ClientCode;
+            var org = State.ManagedOrg(caller.Account, request.ClientCode).ClientCode;
             var sent = State.Notifications.Where(n => n.ClientCode == org && State.Matches(n.Message, request.Message)).Reverse().ToList();
             return Ok(new LoadNotiSendByOrgResult.ListNotificationSendByOrgResult
             {
@@ -29,24 +29,24 @@ public partial class StandIn
         });
 
         Map<NotificationDetailRequest>("POST", "NotificationManager/NotificationDetail", (request, caller) =>
-            Ok(DetailView(State.Notification(request.NotiSig, State.Org(request.ClientCode).ClientCode), new NotificationDetailResult.NotificationDetailView())));
+            Ok(DetailView(State.Notification(request.NotiSig, State.ManagedOrg(caller.Account, request.ClientCode).ClientCode), new NotificationDetailResult.NotificationDetailView())));
 
         Map<ListUserReadNotificationRequest>("POST", "UserManager/ListUserReadNotification", (request, caller) =>
-            Ok(Readers(new ListUserReadNotificationResult.NotificationDetailWithUserView(), true, request.NotiSig, request.ClientCode, request.Page, request.PageSize)));
+            Ok(Readers(new ListUserReadNotificationResult.NotificationDetailWithUserView(), true, caller, request.NotiSig, request.ClientCode, request.Page, request.PageSize)));
 
         Map<ListUserUnReadNotificationRequest>("POST", "UserManager/ListUserUnReadNotification", (request, caller) =>
-            Ok(Readers(new ListUserUnReadNotificationResult.NotificationDetailWithUserView(), false, request.NotiSig, request.ClientCode, request.Page, request.PageSize)));
+            Ok(Readers(new ListUserUnReadNotificationResult.NotificationDetailWithUserView(), false, caller, request.NotiSig, request.ClientCode, request.Page, request.PageSize)));
 
         MapTyped<CreateNotificationToOrgRequest>("POST", "NotificationManager/CreateNotificationToOrg", m => new CreateNotificationToOrgError { GroupSigs = m }, (request, caller) =>
         {
-            var org = State.Org(request.ClientCode).ClientCode;
+            var org = State.ManagedOrg(caller.Account, request.ClientCode).ClientCode;
             var sent = State.Send(org, caller.Account, request.Message, request.Language, State.Recipients(org, null, request.GroupSigs));
             return Ok(new CreateNotificationToOrgResult { NotiSig = sent.NotiSig });
         });
 
         MapTyped<CreateNotificationRequest>("POST", "NotificationManager/CreateNotification", m => new CreateNotificationError { ToSignatures = m }, (request, caller) =>
         {
-            var org = State.Org(request.ClientCode).ClientCode;
+            var org = State.ManagedOrg(caller.Account, request.ClientCode).ClientCode;
             var sent = State.Send(org, caller.Account, request.Message, request.Language, State.Recipients(org, request.ToSignatures, null, request.ToAll));
             return Ok(new CreateNotificationResult { NotiSig = sent.NotiSig });
         });
@@ -54,7 +54,7 @@ public partial class StandIn
         // A new notification, with the given message or the first one's, to those who have not read it.
         MapTyped<ResendNotificationToUnreadUserRequest>("POST", "NotificationManager/ResendNotificationToUnreadUser", m => new ResendNotificationToUnreadUserError { NotiSig = m }, (request, caller) =>
         {
-            var notification = State.Notification(request.NotiSig, State.Org(request.ClientCode).ClientCode);
+            var notification = State.Notification(request.NotiSig, State.ManagedOrg(caller.Account, request.ClientCode).ClientCode);
             var unread = notification.Deliveries.Where(d => !d.IsSeen).Select(d => d.User).ToList();
             if (unread.Count == 0)
             {
@@ -66,10 +66,11 @@ public partial class StandIn
 
         MapTyped<OrgDeleteNotificationRequest>("DELETE", "NotificationManager/OrgDeleteNotification", m => new OrgDeleteNotificationError { Signatures = m }, (request, caller) =>
         {
-            var org = State.Org(request.ClientCode).ClientCode;
-            foreach (var notification in request.Signatures.Select(s => State.Notification(s, org)).ToList())
+            var org = State.ManagedOrg(caller.Account, request.ClientCode);
+            foreach (var notification in request.Signatures.Select(s => State.Notification(s, org.ClientCode)).ToList())
             {
                 State.Notifications.Remove(notification);
+                org.StaffNotifications.Remove(notification);
             }
             return Ok(new OrgDeleteNotificationResult());
         });
@@ -83,7 +84,7 @@ public partial class StandIn
         Map<LoadScheduleNotificationOrgRequest>("POST", "NotificationManager/LoadScheduleNotificationOrg", (request, caller) =>
         {
             State.DeliverDue();
-            var org = State.Org(request.ClientCode).ClientCode;
+            var org = State.ManagedOrg(caller.Account, request.ClientCode).ClientCode;
             var schedules = State.Schedules.Where(s => s.ClientCode == org && State.Matches(s.Message, request.Message)).ToList();
             return Ok(new LoadScheduleNotificationOrgResult.ScheduleNotificationResponseViewResult
             {
@@ -98,7 +99,7 @@ public partial class StandIn
 
         MapTyped<ScheduleNotificationRequest>("POST", "NotificationManager/ScheduleNotification", m => new ScheduleNotificationError { ToSignatures = m }, (request, caller) =>
         {
-            var org = State.Org(request.ClientCode).ClientCode;
+            var org = State.ManagedOrg(caller.Account, request.ClientCode).ClientCode;
             var schedule = NewSchedule(org, caller, request.Message, request.Language, State.Recipients(org, request.ToSignatures, null, request.ToAll));
             schedule.SentOnDate = request.DateTime;
             return Ok(new ScheduleNotificationResult { ScheduleSig = schedule.ScheduleSig });
@@ -107,14 +108,14 @@ public partial class StandIn
         // The request has no time: the schedule waits until ModifyScheduleNotificationOrg sets one.
         MapTyped<CreateScheduleNotificationToOrgRequest>("POST", "NotificationManager/CreateScheduleNotificationToOrg", m => new CreateScheduleNotificationToOrgError { GroupSigs = m }, (request, caller) =>
         {
-            var org = State.Org(request.ClientCode).ClientCode;
+            var org = State.ManagedOrg(caller.Account, request.ClientCode).ClientCode;
             var schedule = NewSchedule(org, caller, request.Message, request.Language, State.Recipients(org, null, request.GroupSigs));
             return Ok(new CreateScheduleNotificationToOrgResult { ScheduleSig = schedule.ScheduleSig });
         });
 
         MapTyped<ModifyScheduleNotificationOrgRequest>("PUT", "NotificationManager/ModifyScheduleNotificationOrg", m => new ModifyScheduleNotificationError { ScheduleSig = m }, (request, caller) =>
         {
-            var schedule = State.Schedule(request.ScheduleSig, State.Org(request.ClientCode).ClientCode);
+            var schedule = State.Schedule(request.ScheduleSig, State.ManagedOrg(caller.Account, request.ClientCode).ClientCode);
             schedule.Message = request.Message ?? schedule.Message;
             schedule.SentOnDate = request.SentOnDate ?? schedule.SentOnDate;
             return Ok(new ModifyScheduleNotificationOrgResult());
@@ -122,7 +123,7 @@ public partial class StandIn
 
         MapTyped<DeleteScheduleNotificationOrgRequest>("DELETE", "NotificationManager/DeleteScheduleNotificationOrg", m => new DeleteScheduleNotificationOrgError { ScheduleSig = m }, (request, caller) =>
         {
-            var org = State.Org(request.ClientCode).ClientCode;
+            var org = State.ManagedOrg(caller.Account, request.ClientCode).ClientCode;
             foreach (var schedule in request.ScheduleSig.Select(s => State.Schedule(s, org)).ToList())
             {
                 State.Schedules.Remove(schedule);
@@ -222,9 +223,9 @@ public partial class StandIn
     /// <summary>
     /// The notification's detail with one page of its recipients who have read it (or not).
     /// </summary>
-    private ListUserReadNotificationResult.NotificationDetailWithUserView Readers(ListUserReadNotificationResult.NotificationDetailWithUserView view, bool read, string notiSig, string clientCode, int? page, int? pageSize)
+    private ListUserReadNotificationResult.NotificationDetailWithUserView Readers(ListUserReadNotificationResult.NotificationDetailWithUserView view, bool read, Caller caller, string notiSig, string clientCode, int? page, int? pageSize)
     {
-        var notification = State.Notification(notiSig, State.Org(clientCode).ClientCode);
+        var notification = State.Notification(notiSig, State.ManagedOrg(caller.Account, clientCode).ClientCode);
         var users = notification.Deliveries.Where(d => d.IsSeen == read).Select(d => d.User).ToList();
         DetailView(notification, view);
         view.List = State.Page(users, page, pageSize).Select(u => new UserGroupMemberInfo { UserSig = u.UserSig, UserLogin = u.Email, Name = u.Name, Phone = u.Phone!, Email = u.Email }).ToList();

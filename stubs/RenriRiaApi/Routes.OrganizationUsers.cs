@@ -17,7 +17,10 @@ public partial class StandIn
             var org = State.ManagedOrg(caller.Account, request.ClientCode);
             if (string.IsNullOrEmpty(request.Email) || string.IsNullOrEmpty(request.Password) || string.IsNullOrEmpty(request.Phone))
             {
-                throw new Refused("Email, Password and Phone are required", new CreateOrgUserError { Email = request.Email, Phone = request.Phone });
+                throw new Refused("Email, Password and Phone are required", new CreateOrgUserError
+                {
+                    Email = Missing(request.Email, "Email"), Password = Missing(request.Password, "Password"), Phone = Missing(request.Phone, "Phone"),
+                });
             }
             if (State.Accounts.Any(a => a.Email == request.Email && a.ClientCode == org.ClientCode))
             {
@@ -119,7 +122,7 @@ public partial class StandIn
             }
             var to = request.ToAll == true ? State.Accounts.Where(a => a.ClientCode == org.ClientCode && a.Verified).ToList()
                 : OrgUsers(org, request.ToSignatures, new CreateOrgUserNotiError { ToSignatures = "ToSignatures are required" });
-            org.StaffNotifications.Add(new StaffNotification { NotiSig = State.NewSig(), SenderName = caller.Account.Name, Message = request.Message, To = to, OnDate = State.Now() });
+            org.StaffNotifications.Add(State.Send(org.ClientCode, caller.Account, request.Message, null, to));
             return Ok(new CreateOrgUserNotiResult());
         });
 
@@ -131,7 +134,7 @@ public partial class StandIn
             {
                 List = State.Page(notes, request.Page, request.PageSize).Select(n => new LoadOrgUserNotiResult.OrgUserNotiItem
                 {
-                    NotiSig = n.NotiSig, SenderName = n.SenderName, Message = n.Message, SendUserQuantity = n.To.Count, Status = NotiStatus.Active, OnDate = n.OnDate,
+                    NotiSig = n.NotiSig, SenderName = n.Sender.Name, Message = n.Message, SendUserQuantity = n.Deliveries.Count, Status = NotiStatus.Active, OnDate = n.OnDate,
                 }).ToList(),
                 TotalCount = notes.Count,
                 PageSize = request.PageSize ?? RenriRia.CommonTypes.Consts.PageSize,
@@ -146,9 +149,15 @@ public partial class StandIn
                 throw new Refused("Unknown notification", new RemoveOrgUserNotiError { Signatures = "Unknown notification" });
             }
             org.StaffNotifications.RemoveAll(n => request.Signatures.Contains(n.NotiSig));
+            State.Notifications.RemoveAll(n => n.ClientCode == org.ClientCode && request.Signatures.Contains(n.NotiSig));
             return Ok(new RemoveOrgUserNotiResult());
         });
     }
+
+    /// <summary>
+    /// "X is required" when the value is empty, else null.
+    /// </summary>
+    private static string Missing(string? value, string name) => string.IsNullOrEmpty(value) ? name + " is required" : null!;
 
     /// <summary>
     /// The organization's users named by a list of UserSigs, refused with the error when the list

@@ -22,12 +22,13 @@ public class SentNotification
 }
 
 /// <summary>
-/// A notification in one recipient's list; removed when that user deletes it.
+/// A notification in one recipient's list; a delete hides it from that user alone.
 /// </summary>
 public class Delivery
 {
     public Account User { get; set; } = null!;
     public bool IsSeen { get; set; }
+    public bool Deleted { get; set; }
 }
 
 /// <summary>

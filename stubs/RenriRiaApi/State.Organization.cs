@@ -33,7 +33,10 @@ public partial class Organization
     public List<string>? FileExtensionsUpload { get; set; }
     public bool? EnableCaptcha { get; set; } = false;
     public List<PermissionTemplate> Templates { get; } = new();
-    public List<StaffNotification> StaffNotifications { get; } = new();
+    /// <summary>
+    /// The notifications an admin sent to users through the organization's own routes.
+    /// </summary>
+    public List<SentNotification> StaffNotifications { get; } = new();
     public List<MailSetting> MailSettings { get; } = new();
 }
 
@@ -60,18 +63,6 @@ public class TemplateGrant
     public PermissionTemplate Template { get; set; } = null!;
     public long? FromDate { get; set; }
     public long? ToDate { get; set; }
-}
-
-/// <summary>
-/// A message an admin sent to users of the organization.
-/// </summary>
-public class StaffNotification
-{
-    public string NotiSig { get; set; } = "";
-    public string SenderName { get; set; } = "";
-    public string Message { get; set; } = "";
-    public List<Account> To { get; set; } = new();
-    public long OnDate { get; set; }
 }
 
 /// <summary>

@@ -49,6 +49,9 @@ public class NotificationTests(StandInFixture fixture)
         var deleted = await user.Notification.DeleteNotification(new DeleteNotificationArgs { Signature = item.Signature });
         Assert.Equal(HttpStatusCode.OK, deleted.HttpStatusCode);
         Assert.Empty(await Inbox(user));
+        Assert.Equal(1, (await admin.NotificationManager.NotificationDetail(new NotificationDetailArgs { NotiSig = item.Signature, ClientCode = Org })).Data.SendUserQuantity);
+        var notAdmin = await user.NotificationManager.CreateNotification(new CreateNotificationArgs { Message = "From a user", ToSignatures = [sig] });
+        Assert.Equal((HttpStatusCode.BadRequest, "Not an admin of this organization"), (notAdmin.HttpStatusCode, notAdmin.Message));
 
         var config = (await user.Notification.LoadConfig(new LoadNotificationConfigArgs())).Data;
         Assert.False(string.IsNullOrEmpty(config.PusherConfig.Key));

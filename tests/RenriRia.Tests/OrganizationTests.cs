@@ -3,6 +3,7 @@ using System.Net;
 using RenriRia;
 using RenriRia.CommonTypes.Enums;
 using RenriRia.DataModel.Args.Account;
+using RenriRia.DataModel.Args.Notification;
 using RenriRia.DataModel.Args.Organization;
 using RenriRia.DataModel.Models.OrgModels;
 using RenriRia.RenriRiaClient;
@@ -44,7 +45,7 @@ public class OrganizationTests(StandInFixture fixture)
         var org = admin.Organization;
         var users = await NewUsers(admin, "job14", 2);
         var email = (await org.UserInfo(new UserOrgInfoArgs { UserSig = users[0], ClientCode = StandInFixture.ClientCode })).Data.Email;
-        await fixture.SignedIn(email, Password);
+        var member = await fixture.SignedIn(email, Password);
 
         var page = await org.LoadUsers(new LoadOrgUserArgs { Email = email[..13], Page = 2, PageSize = 1 });
         Assert.Equal((2, users[1]), (page.Data.TotalCount, Assert.Single(page.Data.List).UserSig));
@@ -59,8 +60,10 @@ public class OrganizationTests(StandInFixture fixture)
         await org.CreateUserNotification(new CreateOrgUserNotiArgs { Message = email, ToSignatures = [users[0]] });
         var note = Assert.Single((await org.LoadUserNotifications(new LoadOrgUserNotiArgs { Message = email })).Data.List);
         Assert.Equal(1, note.SendUserQuantity);
+        Assert.Contains((await member.Notification.LoadNotifications(new LoadNotificationArgs { Page = 1 })).Data.List, n => n.Signature == note.NotiSig);
         await org.RemoveNotifications(new RemoveOrgUserNotiArgs { Signatures = [note.NotiSig] });
         Assert.Empty((await org.LoadUserNotifications(new LoadOrgUserNotiArgs { Message = email })).Data.List);
+        Assert.Empty((await member.Notification.LoadNotifications(new LoadNotificationArgs { Page = 1 })).Data.List);
     }
 
     [Fact]
@@ -70,14 +73,19 @@ public class OrganizationTests(StandInFixture fixture)
         var org = admin.Organization;
         var user = (await NewUsers(admin, "job15", 1))[0];
         var template = await NewTemplate(admin, "Readers");
+        var email = (await org.UserInfo(new UserOrgInfoArgs { UserSig = user, ClientCode = StandInFixture.ClientCode })).Data.Email;
+        var ann = await fixture.SignedIn(email, Password);
 
         await org.GrantOrgStaffFunction(new Manage.GrantPermissionsOrgStaffFunctionRequest { UserSig = user, TemplateOrgStaffFunctionSig = template });
         var permissions = (await org.LoadOrgStaffPermissionsFunction(new Manage.LoadOrgStaffPermissionsFunctionRequest { UserSig = user })).Data;
         Assert.Equal(("Readers", 2000000000000), (permissions.Template.TemplateName, permissions.Template.ToDate));
         Assert.Equal(UserFunction.LoadUser, Assert.Single(Assert.Single(permissions.List).Functions).Type);
+        var functions = (await ann.Account.GetFunctions(new GetFunctionArgs())).Data.Functions;
+        Assert.Equal(UserFunction.LoadUser, Assert.Single(Assert.Single(functions).Functions).Type);
 
         await org.RevokeOrgStaffTemplateFunction(new Manage.RevokeTemplateOrgStaffFunctionRequest { UserSig = user, TemplateOrgStaffFunctionSig = template });
         Assert.Null((await org.LoadOrgStaffPermissionsFunction(new Manage.LoadOrgStaffPermissionsFunctionRequest { UserSig = user })).Data.TemplateId);
+        Assert.Empty((await ann.Account.GetFunctions(new GetFunctionArgs())).Data.Functions);
     }
 
     [Fact]
