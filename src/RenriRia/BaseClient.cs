@@ -62,6 +62,14 @@ namespace RenriRia
         }
 
         /// <summary>
+        /// The ClientCode given, or the config's where it is null or empty.
+        /// </summary>
+        internal string ClientCodeOr(string? clientCode)
+        {
+            return string.IsNullOrEmpty(clientCode) ? _renriRiaClient.Config.ClientCode : clientCode;
+        }
+
+        /// <summary>
         /// Checks the Args' [Required] marks, so an empty field throws ValidationException before
         /// anything is sent, then copies the Args' same-named fields into a new request. A field that
         /// the Args hold as null keeps the request's own value.

@@ -27,7 +27,7 @@ public partial class StandIn
 
         Map<SeenAllNotificationRequest>("PUT", "Noti/SeenAllNotification", (request, caller) =>
         {
-            foreach (var delivery in State.Notifications.SelectMany(n => n.Deliveries).Where(d => d.User.UserSig == caller.Account.UserSig && !d.Deleted))
+            foreach (var delivery in State.Notifications.SelectMany(n => n.Deliveries).Where(d => d.IsFor(caller.Account)))
             {
                 delivery.IsSeen = true;
             }
@@ -65,7 +65,7 @@ public partial class StandIn
     private (SentNotification Notification, Delivery Delivery) Received(string? signature, Caller caller)
     {
         var notification = State.Notifications.FirstOrDefault(n => n.NotiSig == signature);
-        var delivery = notification?.Deliveries.FirstOrDefault(d => d.User.UserSig == caller.Account.UserSig && !d.Deleted);
+        var delivery = notification?.Deliveries.FirstOrDefault(d => d.IsFor(caller.Account));
         return delivery != null ? (notification!, delivery) : throw new Refused("Unknown notification");
     }
 
@@ -76,7 +76,7 @@ public partial class StandIn
     {
         State.DeliverDue();
         var received = State.Notifications.AsEnumerable().Reverse()
-            .SelectMany(n => n.Deliveries.Where(d => d.User.UserSig == caller.Account.UserSig && !d.Deleted).Select(d => UserView(n, d))).ToList();
+            .SelectMany(n => n.Deliveries.Where(d => d.IsFor(caller.Account)).Select(d => UserView(n, d))).ToList();
         result.List = State.Page(received, page, pageSize);
         result.TotalCount = received.Count;
         result.PageSize = pageSize ?? Consts.PageSize;

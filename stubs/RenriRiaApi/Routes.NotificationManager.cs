@@ -66,11 +66,10 @@ public partial class StandIn
 
         MapTyped<OrgDeleteNotificationRequest>("DELETE", "NotificationManager/OrgDeleteNotification", m => new OrgDeleteNotificationError { Signatures = m }, (request, caller) =>
         {
-            var org = State.ManagedOrg(caller.Account, request.ClientCode);
-            foreach (var notification in request.Signatures.Select(s => State.Notification(s, org.ClientCode)).ToList())
+            var org = State.ManagedOrg(caller.Account, request.ClientCode).ClientCode;
+            foreach (var notification in request.Signatures.Select(s => State.Notification(s, org)).ToList())
             {
                 State.Notifications.Remove(notification);
-                org.StaffNotifications.Remove(notification);
             }
             return Ok(new OrgDeleteNotificationResult());
         });

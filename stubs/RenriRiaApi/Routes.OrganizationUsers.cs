@@ -120,16 +120,16 @@ public partial class StandIn
             {
                 throw new Refused("Message is required", new CreateOrgUserNotiError { Message = "Message is required" });
             }
-            var to = request.ToAll == true ? State.Accounts.Where(a => a.ClientCode == org.ClientCode && a.Verified).ToList()
+            var to = request.ToAll == true ? State.Recipients(org.ClientCode, null, null, true)
                 : OrgUsers(org, request.ToSignatures, new CreateOrgUserNotiError { ToSignatures = "ToSignatures are required" });
-            org.StaffNotifications.Add(State.Send(org.ClientCode, caller.Account, request.Message, null, to));
+            State.Send(org.ClientCode, caller.Account, request.Message, null, to).ByOrgManager = true;
             return Ok(new CreateOrgUserNotiResult());
         });
 
         Map<LoadOrgUserNotiRequest>("POST", "OrgManager/LoadNotifications", (request, caller) =>
         {
             var org = State.ManagedOrg(caller.Account, request.ClientCode);
-            var notes = org.StaffNotifications.Where(n => State.Matches(n.Message, request.Message)).ToList();
+            var notes = State.StaffNotifications(org).Where(n => State.Matches(n.Message, request.Message)).ToList();
             return Ok(new LoadOrgUserNotiResult.OrgUserNotiResult
             {
                 List = State.Page(notes, request.Page, request.PageSize).Select(n => new LoadOrgUserNotiResult.OrgUserNotiItem
@@ -143,13 +143,12 @@ public partial class StandIn
 
         Map<RemoveOrgUserNotiRequest>("DELETE", "OrgManager/DeleteNotification", (request, caller) =>
         {
-            var org = State.ManagedOrg(caller.Account, request.ClientCode);
-            if (request.Signatures == null || request.Signatures.Count == 0 || request.Signatures.Any(sig => org.StaffNotifications.All(n => n.NotiSig != sig)))
+            var notes = State.StaffNotifications(State.ManagedOrg(caller.Account, request.ClientCode));
+            if (request.Signatures == null || request.Signatures.Count == 0 || request.Signatures.Any(sig => notes.All(n => n.NotiSig != sig)))
             {
                 throw new Refused("Unknown notification", new RemoveOrgUserNotiError { Signatures = "Unknown notification" });
             }
-            org.StaffNotifications.RemoveAll(n => request.Signatures.Contains(n.NotiSig));
-            State.Notifications.RemoveAll(n => n.ClientCode == org.ClientCode && request.Signatures.Contains(n.NotiSig));
+            State.Notifications.RemoveAll(n => notes.Contains(n) && request.Signatures.Contains(n.NotiSig));
             return Ok(new RemoveOrgUserNotiResult());
         });
     }

@@ -19,6 +19,10 @@ public class SentNotification
     public GetNotificationResult.InfoExtract? InfoExtract { get; set; }
     public GetNotificationResult.InfoDataChange? InfoDataChange { get; set; }
     public List<Delivery> Deliveries { get; } = new();
+    /// <summary>
+    /// Sent through the organization's own routes (OrgManager), which list and remove it.
+    /// </summary>
+    public bool ByOrgManager { get; set; }
 }
 
 /// <summary>
@@ -29,6 +33,11 @@ public class Delivery
     public Account User { get; set; } = null!;
     public bool IsSeen { get; set; }
     public bool Deleted { get; set; }
+
+    /// <summary>
+    /// True while the notification is in this user's list.
+    /// </summary>
+    public bool IsFor(Account user) => !Deleted && User.UserSig == user.UserSig;
 }
 
 /// <summary>

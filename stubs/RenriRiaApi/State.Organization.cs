@@ -33,10 +33,6 @@ public partial class Organization
     public List<string>? FileExtensionsUpload { get; set; }
     public bool? EnableCaptcha { get; set; } = false;
     public List<PermissionTemplate> Templates { get; } = new();
-    /// <summary>
-    /// The notifications an admin sent to users through the organization's own routes.
-    /// </summary>
-    public List<SentNotification> StaffNotifications { get; } = new();
     public List<MailSetting> MailSettings { get; } = new();
 }
 
@@ -134,6 +130,12 @@ public partial class State
         var group = Group(groupSig);
         return group.ClientCode == org.ClientCode ? group : throw new Refused("Unknown group");
     }
+
+    /// <summary>
+    /// The notifications an admin sent to users through the organization's own routes.
+    /// </summary>
+    public List<SentNotification> StaffNotifications(Organization org) =>
+        Notifications.Where(n => n.ByOrgManager && n.ClientCode == org.ClientCode).ToList();
 
     public static PermissionTemplate OrgTemplate(Organization org, string? signature) =>
         org.Templates.FirstOrDefault(t => t.Signature == signature) ?? throw new Refused("Unknown template");

@@ -62,10 +62,7 @@ public class NotificationManagerClient : BaseClient, INotificationManagerOperati
     {
         var request = ToRequest<CreateNotificationRequest>(args);
         TokenRequiredException();
-        if (string.IsNullOrEmpty(request.ClientCode))
-        {
-            request.ClientCode = _renriRiaClient.Config.ClientCode;
-        }
+        request.ClientCode = ClientCodeOr(request.ClientCode);
         return await new NotificationManagerService(_renriRiaClient.Config).CreateNotification(request);
     }
 
@@ -80,10 +77,7 @@ public class NotificationManagerClient : BaseClient, INotificationManagerOperati
     {
         var request = ToRequest<ScheduleNotificationRequest>(args);
         TokenRequiredException();
-        if (string.IsNullOrEmpty(request.ClientCode))
-        {
-            request.ClientCode = _renriRiaClient.Config.ClientCode;
-        }
+        request.ClientCode = ClientCodeOr(request.ClientCode);
         return await new NotificationManagerService(_renriRiaClient.Config).ScheduleNotification(request);
     }
 

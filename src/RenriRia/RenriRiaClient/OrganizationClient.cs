@@ -241,10 +241,7 @@ public class OrganizationClient : BaseClient, IOrganizationOperations
         {
             TokenRequiredException();
         }
-        if (string.IsNullOrEmpty((string?)request["ClientCode"]))
-        {
-            request["ClientCode"] = _renriRiaClient.Config.ClientCode;
-        }
+        request["ClientCode"] = ClientCodeOr((string?)request["ClientCode"]);
         return request.ToObject<TRequest>()!;
     }
 
