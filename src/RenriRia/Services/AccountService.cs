@@ -113,7 +113,7 @@ namespace RenriRia.Services
       {
         // This matches the UnauthorizedAccessException thrown by the base request helpers when no
         // token refresh succeeds.
-        if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+        if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
         {
           return UnauthorizedResponse<SignoutResponse>();
         }
@@ -185,7 +185,7 @@ namespace RenriRia.Services
       }
       catch (Exception ex)
       {
-        if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+        if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
         {
           return UnauthorizedResponse<GetProfileResponse>();
         }
@@ -212,7 +212,7 @@ namespace RenriRia.Services
       }
       catch (Exception ex)
       {
-        if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+        if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
         {
           return UnauthorizedResponse<ChangePasswordResponse, DataModel.Errors.ChangePasswordError>();
         }
@@ -238,7 +238,7 @@ namespace RenriRia.Services
       }
       catch (Exception ex)
       {
-        if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+        if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
         {
           return UnauthorizedResponse<UpdateProfileResponse, DataModel.Errors.UpdateProfileError>();
         }
@@ -265,7 +265,7 @@ namespace RenriRia.Services
       }
       catch (Exception ex)
       {
-        if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+        if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
         {
           return UnauthorizedResponse<RecoveryPasswordResponse>();
         }
@@ -288,7 +288,7 @@ namespace RenriRia.Services
       }
       catch (Exception ex)
       {
-        if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+        if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
         {
           return UnauthorizedResponse<ConfirmRecoveryPasswordResponse>();
         }
@@ -314,7 +314,7 @@ namespace RenriRia.Services
       }
       catch (Exception ex)
       {
-        if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+        if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
         {
           return UnauthorizedResponse<ResetPasswordResponse>();
         }
@@ -340,7 +340,7 @@ namespace RenriRia.Services
       }
       catch (Exception ex)
       {
-        if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+        if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
         {
           return UnauthorizedResponse<GetFunctionResponse>();
         }
@@ -366,7 +366,7 @@ namespace RenriRia.Services
       }
       catch (Exception ex)
       {
-        if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+        if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
         {
           return UnauthorizedResponse<Verify2FAResponse>();
         }
@@ -389,7 +389,7 @@ namespace RenriRia.Services
       }
       catch (Exception ex)
       {
-        if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+        if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
         {
           return UnauthorizedResponse<MFAOptionResponse>();
         }
@@ -415,7 +415,7 @@ namespace RenriRia.Services
       }
       catch (Exception ex)
       {
-        if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+        if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
         {
           return UnauthorizedResponse<LoginWithGoogleResponse>();
         }

@@ -35,7 +35,7 @@ namespace RenriRia.Services
       {
         // A rejected token, after a failed refresh, is reported as Unauthorized and not as a
         // generic error.
-        if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+        if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
         {
           return UnauthorizedResponse<GetVersionResponse>();
         }

@@ -39,10 +39,10 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                // The exact-type check is kept separate so callers can tell an authorization
-                // failure apart from any other error. Every other exception falls through to the
-                // generic response below.
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                // The UnauthorizedAccessException check is kept separate so callers can tell an
+                // authorization failure apart from any other error. Every other exception falls
+                // through to the generic response below.
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<Setting2FAResponse>();
                 }
@@ -67,7 +67,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<Remove2FASettingResponse>();
                 }
@@ -89,7 +89,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<ConfirmRemove2FAResponse>();
                 }
@@ -112,7 +112,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<UserRemoveMFAResponse>();
                 }
@@ -135,7 +135,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<AdminRemoveUserMFAResponse>();
                 }

@@ -44,9 +44,9 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                // Only this exact-type check produces the unauthorized response. Every other
-                // failure gets the generic one.
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                // Only an UnauthorizedAccessException produces the unauthorized response. Every
+                // other failure gets the generic one.
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<LoadNotiSendByOrgResponse>();
                 }
@@ -70,7 +70,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<LoadScheduleNotificationOrgResponse>();
                 }
@@ -251,7 +251,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<NotificationDetailResponse>();
                 }
@@ -276,7 +276,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<ListUserReadNotificationResponse>();
                 }
@@ -300,7 +300,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<ListUserUnReadNotificationResponse>();
                 }

@@ -54,10 +54,10 @@ namespace RenriRia.Services
             catch (Exception e)
             {
                 // This matches when the caught exception's runtime type is
-                // UnauthorizedAccessException or one of its base types; any other exception
+                // UnauthorizedAccessException or a type derived from it; any other exception
                 // becomes the generic error result. Nothing is rethrown, so callers always get a
                 // result object rather than an exception.
-                if (e.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(e.GetType()))
                     return UnauthorizedResponse<LoadNotificationConfigResponse>();
                 else
                     return ExceptionResponse<LoadNotificationConfigResponse>();
@@ -84,7 +84,7 @@ namespace RenriRia.Services
             }
             catch (Exception e)
             {
-                if (e.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(e.GetType()))
                     return UnauthorizedResponse<LoadNotificationResponse>();
                 else
                     return ExceptionResponse<LoadNotificationResponse>();
@@ -112,7 +112,7 @@ namespace RenriRia.Services
             }
             catch (Exception e)
             {
-                if (e.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(e.GetType()))
                     return UnauthorizedResponse<SeenNotificationResponse>();
                 else
                     return ExceptionResponse<SeenNotificationResponse>();
@@ -139,7 +139,7 @@ namespace RenriRia.Services
             }
             catch (Exception e)
             {
-                if (e.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(e.GetType()))
                     return UnauthorizedResponse<SeenAllNotificationResponse>();
                 else
                     return ExceptionResponse<SeenAllNotificationResponse>();
@@ -167,7 +167,7 @@ namespace RenriRia.Services
             }
             catch (Exception e)
             {
-                if (e.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(e.GetType()))
                     return UnauthorizedResponse<GetNotificationResponse>();
                 else
                     return ExceptionResponse<GetNotificationResponse>();
@@ -195,7 +195,7 @@ namespace RenriRia.Services
             }
             catch (Exception e)
             {
-                if (e.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(e.GetType()))
                     return UnauthorizedResponse<DeleteNotificationResponse>();
                 else
                     return ExceptionResponse<DeleteNotificationResponse>();

@@ -101,7 +101,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<GetOrgIdResponse>();
                 }
@@ -150,7 +150,7 @@ namespace RenriRia.Services
             {
                 // Only the unauthorized case gets its own reply; every other exception falls
                 // through to the generic error reply below.
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<LoadOrgUserResponse>();
                 }
@@ -177,7 +177,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<RemoveOrgUserResponse, RemoveOrgUserError>();
                 }
@@ -204,7 +204,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<ChangeLockedOrgUserResponse, ChangeLockedOrgUserErrors>();
                 }
@@ -226,7 +226,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<CheckRoleOrgUserResponse, CheckRoleOrgUserError>();
                 }
@@ -267,7 +267,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<LoadOrgUserNotiResponse>();
                 }
@@ -287,7 +287,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<RemoveOrgUserNotiResponse, RemoveOrgUserNotiError>();
                 }
@@ -310,7 +310,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<TemplateOrgUserFunctionsResponse>();
                 }
@@ -330,7 +330,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<CreateOrgStaffTemplateFunctionResponse>();
                 }
@@ -354,7 +354,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<UpdateOrgStaffTemplateFunctionResponse>();
                 }
@@ -374,7 +374,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<ExtendTemplateOrgStaffFunctionResponse>();
                 }
@@ -394,7 +394,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<RevokeTemplateOrgStaffFunctionResponse>();
                 }
@@ -414,7 +414,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<DeleteTemplateOrgStaffFunctionResponse>();
                 }
@@ -439,7 +439,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<GrantPermissionsOrgStaffFunctionResponse>();
                 }
@@ -459,7 +459,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<ExtendOrgStaffPermissionsFunctionResponse>();
                 }
@@ -479,7 +479,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<RevokeOrgStaffPermissionsFunctionResponse>();
                 }
@@ -503,7 +503,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<LoadOrgStaffPermissionsFunctionResponse>();
                 }
@@ -523,7 +523,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<LoadOrgAssignPermissionsFunctionResponse>();
                 }
@@ -546,7 +546,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<UserOrgInfoRespone>();
                 }
@@ -566,7 +566,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<SetOrgAttributesResponse>();
                 }
@@ -586,7 +586,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<GetOrgAttributesResponse>();
                 }
@@ -610,7 +610,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<GetOrgAttributesResponse>();
                 }
@@ -630,7 +630,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<CreateOrgGroupUserResponse>();
                 }
@@ -650,7 +650,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<LoadOrgGroupsResponse>();
                 }
@@ -670,7 +670,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<UpdateOrgGroupNameResponse>();
                 }
@@ -690,7 +690,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<DeleteOrgGroupResponse>();
                 }
@@ -710,7 +710,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<AddOrgStaffToGroupResponse>();
                 }
@@ -733,7 +733,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<RemoveOrgStaffFromGroupResponse>();
                 }
@@ -757,7 +757,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<GrantPermissionsGroupOrgStaffFunctionResponse>();
                 }
@@ -777,7 +777,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<ExtendTemplateOrgStaffGroupFunctionResponse>();
                 }
@@ -797,7 +797,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<RevokeTemplateOrgStaffGroupFunctionResponse>();
                 }
@@ -817,7 +817,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<LoadOrgStaffGroupPermissionsFunctionResponse>();
                 }
@@ -840,7 +840,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<ChangeOrgStaffStatusResponse>();
                 }
@@ -863,7 +863,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<GetOrgLanguageResponse>();
                 }
@@ -883,7 +883,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<OrgMailSettingResponse>();
                 }
@@ -907,7 +907,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<MailOptionConfigResponse>();
                 }
@@ -927,7 +927,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<UpdateOrgMailSettingResponse>();
                 }
@@ -947,7 +947,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<DeleteEmailSettingResponse>();
                 }
@@ -967,7 +967,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<ActiveEmailSettingResponse>();
                 }

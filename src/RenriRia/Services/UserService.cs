@@ -33,7 +33,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<ChangeLanguageResponse>();
                 }
@@ -56,7 +56,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<ListOrgStaffForCreateOrAddGroupResponse>();
                 }
@@ -79,7 +79,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<ListUserOnTheGroupResponse>();
                 }
@@ -102,7 +102,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<UserInfoResponse>();
                 }

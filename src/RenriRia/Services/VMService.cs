@@ -34,7 +34,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<VMGroupsResponse>();
                 }
@@ -57,7 +57,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<VMGroupResponse>();
                 }
@@ -80,7 +80,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<VMsResponse>();
                 }
@@ -103,7 +103,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<VMInfoResponse>();
                 }
@@ -126,7 +126,7 @@ namespace RenriRia.Services
             }
             catch (Exception ex)
             {
-                if (ex.GetType().IsAssignableFrom(typeof(UnauthorizedAccessException)))
+                if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
                 {
                     return UnauthorizedResponse<VirtualMachineAMIResponse>();
                 }
