@@ -15,7 +15,7 @@ public class LoginWithGoogleRequest : ServiceRequest
     /// </summary>
     [Required] public int SignUpType { get; set; }
     /// <summary>
-    /// EnumDataType on a string accepts only text that names a UserPlatform member.
+    /// Url accepts an absolute http, https or ftp address, and null.
     /// </summary>
-    [EnumDataType(typeof(UserPlatform))] public string RedirectUrl { get; set; }
+    [Url] public string RedirectUrl { get; set; }
 }
