@@ -138,7 +138,7 @@ public partial class StandIn
             {
                 State.Sessions.TryGetValue(auth.StartsWith("Bearer ") ? auth[7..] : "", out session);
             }
-            if (session == null && !open)
+            if ((session == null || session.ExpiresAt <= State.Now()) && !open)
             {
                 http.Response.StatusCode = StatusCodes.Status401Unauthorized;
                 return;

@@ -48,7 +48,8 @@ public partial class Group
 }
 
 /// <summary>
-/// A signed-in device: its access and refresh tokens.
+/// A signed-in device: its access and refresh tokens. The access token expires an hour after it
+/// is given; the refresh token then still renews it.
 /// </summary>
 public class Session
 {
@@ -56,6 +57,7 @@ public class Session
     public string AccessToken { get; set; } = "";
     public string RefreshToken { get; set; } = "";
     public string? DeviceId { get; set; }
+    public long ExpiresAt { get; set; } = State.Now() + 3600 * 1000;
 }
 
 /// <summary>

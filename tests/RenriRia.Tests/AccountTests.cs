@@ -1,8 +1,10 @@
 using System.ComponentModel.DataAnnotations;
+using System.Diagnostics;
 using System.Net;
 using System.Security.Cryptography;
 using RenriRia.CommonTypes;
 using RenriRia.DataModel.Args.Account;
+using RenriRia.DataModel.Args.Notification;
 using RenriRia.DataModel.Response.Account;
 
 namespace RenriRiaTests;
@@ -62,6 +64,25 @@ public class AccountTests(StandInFixture fixture)
         var seeded = fixture.StandIn.State.Accounts.First(a => a.Email == StandInFixture.AdminEmail).Functions;
         Assert.NotEmpty(functions.Data.Functions);
         Assert.Equal(seeded.SelectMany(g => g.Functions).Select(f => f.Type), functions.Data.Functions.SelectMany(g => g.Functions).Select(f => f.Type));
+    }
+
+    [Fact]
+    public async Task AnExpiredTokenIsRefreshedOnceAndTheCallGoesThroughWithTheNewToken()
+    {
+        var client = await fixture.SignedIn();
+        var old = client.Config.Token;
+        fixture.StandIn.State.Sessions[old].ExpiresAt = 0;
+
+        var profile = await client.Account.GetProfile(new GetProfileArgs());
+        fixture.StandIn.State.Sessions[client.Config.Token].ExpiresAt = 0;
+        var watch = Stopwatch.StartNew();
+        // A DELETE: the resend after the refresh goes through without waiting out a retry (5 s).
+        var delete = await client.Notification.DeleteNotification(new DeleteNotificationArgs { Signature = "none" });
+
+        Assert.Equal((HttpStatusCode.OK, "Demo Admin"), (profile.HttpStatusCode, profile.Data.Name));
+        Assert.NotEqual(old, client.Config.Token);
+        Assert.Equal((HttpStatusCode.BadRequest, "Unknown notification"), (delete.HttpStatusCode, delete.Message));
+        Assert.True(watch.Elapsed < TimeSpan.FromSeconds(4), watch.Elapsed.ToString());
     }
 
     [Fact]

@@ -35,6 +35,8 @@ namespace RenriRia.Services
     public BaseService(IClientConfig config)
     {
       _config = config;
+      // A 401 is answered by a token refresh when the config holds a refresh token to send.
+      _autoRefreshToken = !string.IsNullOrEmpty(_config.RefreshToken);
       // Each service instance ends up with its own HttpClient, so default headers set here affect
       // only this service.
       _httpClient = _httpClient ?? new HttpClient();
@@ -222,7 +224,8 @@ namespace RenriRia.Services
             bool refresh = _autoRefreshToken ? await RefreshTokenAsync() : false;
             if (refresh)
             {
-              response = await _httpClient.SendAsync(request);
+              // A request message can be sent only once, so the resend gets a new one.
+              response = await _httpClient.SendAsync(new HttpRequestMessage { Method = HttpMethod.Delete, RequestUri = new Uri(url), Content = jsonData });
             }
             else
             {
@@ -247,8 +250,9 @@ namespace RenriRia.Services
     }
 
     /// <summary>
-    /// Returns only whether the refresh endpoint answered with a success status. Any exception is
-    /// logged and becomes false, so callers treat it as a failed refresh.
+    /// Returns whether the server gave new tokens; they replace the old ones in the config and in
+    /// this service's Authorization header, so the resend and later calls use them. Any exception
+    /// is logged and becomes false, so callers treat it as a failed refresh.
     /// </summary>
     internal async Task<bool> RefreshTokenAsync()
     {
@@ -268,7 +272,16 @@ namespace RenriRia.Services
         if (response.IsSuccessStatusCode)
         {
           var dataObj = Utils.SignedDataStrToObject<RefreshTokenResponse>(await response.Content.ReadAsStringAsync());
-          return true;
+          if (!string.IsNullOrEmpty(dataObj?.Data?.AccessToken))
+          {
+            if (_config is ClientConfig clientConfig)
+            {
+              clientConfig.Token = dataObj.Data.AccessToken;
+              clientConfig.RefreshToken = dataObj.Data.RefreshToken;
+            }
+            _httpClient.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", dataObj.Data.AccessToken);
+            return true;
+          }
         }
         return false;
       }
