@@ -31,9 +31,9 @@ namespace RenriRia.DataModel.Args
             FolderPath = string.Empty;
             IncludeFolder = false;
             ParentFolderName = string.Empty;
-            // Keeps a reference to the shared default list, not a copy, so changes through this
-            // field reach that list.
-            _skipExtensions = Consts.DefaultSkipExtensions;
+            // A copy of the shared default list, so changes through this field stay with this
+            // instance.
+            _skipExtensions = new List<string>(Consts.DefaultSkipExtensions);
         }
         public UploadFolderArgs WithFolderPath(string folderPath)
         {
@@ -66,7 +66,6 @@ namespace RenriRia.DataModel.Args
             _skipExtensions.Clear();
             foreach (string extension in skipExtensions)
             {
-                _skipExtensions = Consts.DefaultSkipExtensions;
                 if (!ValidateExtension(extension))
                 {
 

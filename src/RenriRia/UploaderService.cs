@@ -136,9 +136,12 @@ namespace RenriRia
         {
             try
             {
+                // The presigned URL carries its own authorization, so the part goes up on a
+                // separate HttpClient without the service's Bearer header.
+                using (var httpClient = new HttpClient())
                 using (var content = new ByteArrayContent(partData))
                 {
-                    var response = await _httpClient.PutAsync(presignedUrl, content);
+                    var response = await httpClient.PutAsync(presignedUrl, content);
                     response.EnsureSuccessStatusCode();
                     // The ETag is kept with its quotes as returned; CompletePart needs one per
                     // part number.
@@ -242,7 +245,12 @@ namespace RenriRia
                                 UploadId = createObjectResponse.UploadPartId,
                                 PartEtags = partEtags,
                             };
-                            await CompletePart(reqCompletePart);
+                            // A null result means the server did not complete the object; the
+                            // throw makes the file a retryable failure.
+                            if (await CompletePart(reqCompletePart) == null)
+                            {
+                                throw new Exception("Complete part response null");
+                            }
                             Console.WriteLine($"File uploaded in parts: {filePath}");
                         }
                     }
@@ -267,7 +275,7 @@ namespace RenriRia
             }
         }
 
-        private async Task RetryFailedUploads(ConcurrentBag<FailedFile> failedFiles)
+        private async Task RetryFailedUploads(ConcurrentBag<FailedFile> failedFiles, int round = 1)
         {
             if (_failedFiles.IsEmpty) return;
 
@@ -276,9 +284,13 @@ namespace RenriRia
             // files re-added during the round wait for the next delay.
             var totalFiles = failedFiles.Count; // Number of failed files
             var processed = 0;
-            while (failedFiles.Count > 0)
+            // The round's files are taken out of the bag first, so a file that fails again and is
+            // put back is not taken a second time in the same round.
+            var roundFiles = new ConcurrentBag<FailedFile>();
+            while (failedFiles.TryTake(out var failedFile)) roundFiles.Add(failedFile);
+            while (roundFiles.Count > 0)
             {
-                if (_failedFiles.TryTake(out var filePath))
+                if (roundFiles.TryTake(out var filePath))
                 {
                     try
                     {
@@ -298,9 +310,13 @@ namespace RenriRia
 
             if (!_failedFiles.IsEmpty)
             {
-                // The method recurses until the bag is empty, with no cap on attempts, so a file
-                // that always fails keeps it retrying.
-                await RetryFailedUploads(_failedFiles);
+                // The method recurses until the bag is empty or Consts.RetryRounds rounds have
+                // run; the files that still fail then end the upload call with an exception.
+                if (round >= Consts.RetryRounds)
+                {
+                    throw new Exception($"Upload failed: {string.Join(", ", _failedFiles.Select(f => f.FilePath))}");
+                }
+                await RetryFailedUploads(_failedFiles, round + 1);
             }
         }
 
@@ -374,7 +390,7 @@ namespace RenriRia
             {
                 List<string> filteredFiles = new List<string>();
                 // A null path becomes "", which fails on open, so it is recorded as a failed file
-                // and retried rather than thrown.
+                // and retried; after the last round the call throws.
                 filteredFiles.Add(filePath ?? "");
                 List<Task> tasks = new List<Task>();
 

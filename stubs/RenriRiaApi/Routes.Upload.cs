@@ -48,9 +48,15 @@ public partial class StandIn
         });
 
         // The presigned PUT: a whole file is written at its key, a part is kept and answered with
-        // its ETag.
+        // its ETag. The address is its own authorization: as storage does, a request that also
+        // carries an Authorization header is refused.
         MapRaw("PUT", "/Uploads/*", async http =>
         {
+            if (http.Request.Headers.Authorization.Count > 0)
+            {
+                http.Response.StatusCode = StatusCodes.Status400BadRequest;
+                return;
+            }
             using var body = new MemoryStream();
             await http.Request.Body.CopyToAsync(body);
             var bytes = body.ToArray();

@@ -42,6 +42,9 @@ public class UploadTests(StandInFixture fixture) : IDisposable
         AssertStored("docs/deep/report.csv", report);
         AssertStored("large.bin", large);
         Assert.False(File.Exists(Path.Combine(fixture.Uploads, "docs/scratch.tmp")));
+        // The skip list stays with its own args: a new one skips nothing.
+        await client.Object.UploadFolder(new UploadFolderArgs().WithFolderPath(_folder));
+        Assert.True(File.Exists(Path.Combine(fixture.Uploads, "docs/scratch.tmp")));
     }
 
     [Fact]
@@ -66,6 +69,9 @@ public class UploadTests(StandInFixture fixture) : IDisposable
         await client.Object.UploadFile(new UploadFileArgs().WithFilePath(_workingFolderFile));
 
         AssertStored(_workingFolderFile, File.ReadAllBytes(_workingFolderFile));
+        // A file that is not there fails each retry round (4 × 5 s), then the call throws.
+        var missing = await Assert.ThrowsAsync<Exception>(() => client.Object.UploadFile(new UploadFileArgs().WithFilePath("no-such-file.txt")));
+        Assert.Equal("Upload failed: no-such-file.txt", missing.Message);
     }
 
     [Fact]

@@ -27,7 +27,11 @@ internal static class Consts
     public const int PartChunkSize = 5 * 1024 * 1024;
     public const int RetryDelaySeconds = 5;
     /// <summary>
-    /// Shared and mutable: UploadFolderArgs refills it through WithSkipExtensions.
+    /// A failed upload is retried in at most this many rounds, RetryDelaySeconds apart.
+    /// </summary>
+    public const int RetryRounds = 4;
+    /// <summary>
+    /// Each UploadFolderArgs starts from a copy of it.
     /// </summary>
     public static List<string> DefaultSkipExtensions = new List<string>();
 }
