@@ -81,12 +81,7 @@ namespace RenriRia.DataModel.Args
         /// </summary>
         internal bool ValidateExtension(string extension)
         {
-            bool result = true;
-            if (!extension.StartsWith("."))
-            {
-                result = false;
-            }
-            return result;
+            return extension.StartsWith(".");
         }
     }
 }

@@ -31,7 +31,7 @@ namespace RenriRia
             var endpointWithScheme = GetSchemeEndpoint(renriRiaClient, endpoint);
             // The prefix is empty when the caller already gave "http:" or "https:", so the
             // endpoint is never given two schemes.
-            endpointWithScheme += ((endpoint));
+            endpointWithScheme += endpoint;
             renriRiaClient.Config.Endpoint = endpointWithScheme;
             return renriRiaClient;
         }

@@ -90,7 +90,7 @@ namespace CommonLibs.Helper
             // A maxSize at or above the digest length returns the full digest; for SHA256 that is
             // 64 characters.
             if (maxSize.HasValue && hash.Length > maxSize.Value)
-                return hash = hash = hash.Substring(0, maxSize.Value);
+                return hash.Substring(0, maxSize.Value);
 
             return hash;
         }

@@ -19,9 +19,5 @@ public class LoadNotificationRequest
     /// </summary>
     public short Type { get; set; }
     public Language? Language { get; set; }
-
-    /// <summary>
-    /// Default page size here is a literal 10, not the shared page-size constant.
-    /// </summary>
-    public int? PageSize { get; set; } = 10;
+    public int? PageSize { get; set; } = Consts.PageSize;
 }
