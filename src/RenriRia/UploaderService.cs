@@ -290,16 +290,16 @@ namespace RenriRia
             while (failedFiles.TryTake(out var failedFile)) roundFiles.Add(failedFile);
             while (roundFiles.Count > 0)
             {
-                if (roundFiles.TryTake(out var filePath))
+                if (roundFiles.TryTake(out var retryFile))
                 {
                     try
                     {
-                        await UploadFileMultipart(filePath.FilePath, filePath.Key);
+                        await UploadFileMultipart(retryFile.FilePath, retryFile.Key);
                     }
                     catch (Exception ex)
                     {
-                        Console.Error.WriteLine($"Retry failed for {filePath.FilePath}: {ex.Message}");
-                        _failedFiles.Add(filePath);
+                        Console.Error.WriteLine($"Retry failed for {retryFile.FilePath}: {ex.Message}");
+                        _failedFiles.Add(retryFile);
                     }
                 }
                 // When all files retry upload is false, we exit the loop to

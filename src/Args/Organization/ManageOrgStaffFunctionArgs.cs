@@ -76,7 +76,7 @@ namespace RenriRia.DataModel.Args.Organization
             /// Internal slots that hold the template and its link to the user; callers cannot set
             /// them.
             /// </summary>
-            internal OrgModels.TemplateOrgUserFunction? Tempplate { get; set; }
+            internal OrgModels.TemplateOrgUserFunction? Template { get; set; }
             internal OrgModels.TemplateOrgUserFunctionUse UseTemplate { get; set; }
         }
         /// <summary>

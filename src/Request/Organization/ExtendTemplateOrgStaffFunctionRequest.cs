@@ -21,11 +21,10 @@ public class ExtendTemplateOrgStaffFunctionRequest
     public long? ToDate { get; set; }
     public string TemplateOrgStaffFunctionSig { get; set; } = null!;
     /// <summary>
-    /// Tempplate and UseTemplate are internal, JSON-ignored slots for server-side lookups; the name
-    /// is kept as it stands.
+    /// Template and UseTemplate are internal, JSON-ignored slots for server-side lookups.
     /// </summary>
     [JsonIgnore]
-    internal TemplateOrgUserFunction? Tempplate { get; set; }
+    internal TemplateOrgUserFunction? Template { get; set; }
     /// <summary>
     /// Declared non-null but starts unset, so it must be assigned before it is read.
     /// </summary>
