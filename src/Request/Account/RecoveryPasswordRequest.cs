@@ -19,7 +19,7 @@ public class RecoveryPasswordRequest : ServiceRequest
     public string ClientCode { get; set; }
 
     /// <summary>
-    /// DeviceId is optional here, unlike in the other account requests.
+    /// DeviceId is optional here, as in sign-in and sign-up; the other account requests require it.
     /// </summary>
     [MaxLength(Consts.DeviceIdLength)] public string DeviceId { get; set; }
 

@@ -51,11 +51,11 @@ public class GetNotificationResult
 
         public string                   Key { get; set; }
 
+        public bool                     Success { get; set; }
+
         /// <summary>
         /// ErrorMessage is nullable and stays null when Success is true and nothing is assigned.
         /// </summary>
-        public bool                     Success { get; set; }
-
         public string?                  ErrorMessage { get; set; }
     }
 

@@ -4,10 +4,10 @@ namespace RenriRia.DataModel.Result.Organization
 {
     public class GetOrgLanguageResult
     {
+        public string? Text { get; set; }
         /// <summary>
         /// Language is a non-nullable enum, so it falls back to the enum's zero value when unset.
         /// </summary>
-        public string? Text { get; set; }
         public Language Language { get; set; }
     }
 }

@@ -19,11 +19,11 @@ namespace RenriRia.DataModel.Result.Organization
         {
             public int GroupId { get; set; }
 
+            public string? GroupSig { get; set; }
+            
             /// <summary>
             /// CreatedBy is a display string, not a user id.
             /// </summary>
-            public string? GroupSig { get; set; }
-            
             public string? CreatedBy { get; set; }
 
             public string? GroupName { get; set; }
