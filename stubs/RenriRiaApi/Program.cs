@@ -9,7 +9,6 @@ for (var i = 0; i + 1 < args.Length; i += 2)
     if (args[i] == "--port") port = int.Parse(args[i + 1]);
     else if (args[i] == "--uploads") uploads = args[i + 1];
 }
-var standIn = new StandIn(uploads);
-var app = standIn.Build(port);
+var app = new StandIn(uploads).Build(port);
 Console.WriteLine($"RenriRia API stand-in listening on http://127.0.0.1:{port}, uploads in {Path.GetFullPath(uploads)}");
 app.Run();

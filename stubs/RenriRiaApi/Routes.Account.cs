@@ -93,8 +93,8 @@ public partial class StandIn
         Map<GetFunctionRequest>("GET", "User/Functions", (request, caller) =>
         {
             var account = caller.Account;
-            var groups = State.Groups.Where(g => g.Members.Contains(account)).SelectMany(g => GrantedFunctions(g.StaffTemplate));
-            return Ok(new GetFunctionResult { Functions = account.Functions.Concat(account.StaffPermissions).Concat(GrantedFunctions(account.StaffTemplate)).Concat(groups).ToList() });
+            var groupFunctions = State.Groups.Where(g => g.Members.Contains(account)).SelectMany(g => GrantedFunctions(g.StaffTemplate));
+            return Ok(new GetFunctionResult { Functions = account.Functions.Concat(account.StaffPermissions).Concat(GrantedFunctions(account.StaffTemplate)).Concat(groupFunctions).ToList() });
         });
 
         Map<ChangePasswordRequest>("PUT", "User/ChangePassword", (request, caller) =>

@@ -36,8 +36,7 @@ public partial class StandIn
 
         Map<DeleteNotificationRequest>("DELETE", "Noti/DeleteNotification", (request, caller) =>
         {
-            var (notification, delivery) = Received(request.Signature, caller);
-            delivery.Deleted = true;
+            Received(request.Signature, caller).Delivery.Deleted = true;
             return Ok(new DeleteNotificationResult());
         });
 

@@ -18,8 +18,8 @@ public partial class StandIn
         Map<LoadNotiSendByOrgRequest>("POST", "NotificationManager/LoadNotiSendByOrg", (request, caller) =>
         {
             State.DeliverDue();
-            var org = State.ManagedOrg(caller.Account, request.ClientCode).ClientCode;
-            var sent = State.Notifications.Where(n => n.ClientCode == org && State.Matches(n.Message, request.Message)).Reverse().ToList();
+            var clientCode = State.ManagedOrg(caller.Account, request.ClientCode).ClientCode;
+            var sent = State.Notifications.Where(n => n.ClientCode == clientCode && State.Matches(n.Message, request.Message)).Reverse().ToList();
             return Ok(new LoadNotiSendByOrgResult.ListNotificationSendByOrgResult
             {
                 List = State.Page(sent, request.Page, request.PageSize).Select(n => DetailView(n, new NotificationDetailResult.NotificationDetailView())).ToList(),
@@ -39,15 +39,15 @@ public partial class StandIn
 
         MapTyped<CreateNotificationToOrgRequest>("POST", "NotificationManager/CreateNotificationToOrg", m => new CreateNotificationToOrgError { GroupSigs = m }, (request, caller) =>
         {
-            var org = State.ManagedOrg(caller.Account, request.ClientCode).ClientCode;
-            var sent = State.Send(org, caller.Account, request.Message, request.Language, State.Recipients(org, null, request.GroupSigs));
+            var clientCode = State.ManagedOrg(caller.Account, request.ClientCode).ClientCode;
+            var sent = State.Send(clientCode, caller.Account, request.Message, request.Language, State.Recipients(clientCode, null, request.GroupSigs));
             return Ok(new CreateNotificationToOrgResult { NotiSig = sent.NotiSig });
         });
 
         MapTyped<CreateNotificationRequest>("POST", "NotificationManager/CreateNotification", m => new CreateNotificationError { ToSignatures = m }, (request, caller) =>
         {
-            var org = State.ManagedOrg(caller.Account, request.ClientCode).ClientCode;
-            var sent = State.Send(org, caller.Account, request.Message, request.Language, State.Recipients(org, request.ToSignatures, null, request.ToAll));
+            var clientCode = State.ManagedOrg(caller.Account, request.ClientCode).ClientCode;
+            var sent = State.Send(clientCode, caller.Account, request.Message, request.Language, State.Recipients(clientCode, request.ToSignatures, null, request.ToAll));
             return Ok(new CreateNotificationResult { NotiSig = sent.NotiSig });
         });
 
@@ -66,8 +66,8 @@ public partial class StandIn
 
         MapTyped<OrgDeleteNotificationRequest>("DELETE", "NotificationManager/OrgDeleteNotification", m => new OrgDeleteNotificationError { Signatures = m }, (request, caller) =>
         {
-            var org = State.ManagedOrg(caller.Account, request.ClientCode).ClientCode;
-            foreach (var notification in request.Signatures.Select(s => State.Notification(s, org)).ToList())
+            var clientCode = State.ManagedOrg(caller.Account, request.ClientCode).ClientCode;
+            foreach (var notification in request.Signatures.Select(s => State.Notification(s, clientCode)).ToList())
             {
                 State.Notifications.Remove(notification);
             }
@@ -83,8 +83,8 @@ public partial class StandIn
         Map<LoadScheduleNotificationOrgRequest>("POST", "NotificationManager/LoadScheduleNotificationOrg", (request, caller) =>
         {
             State.DeliverDue();
-            var org = State.ManagedOrg(caller.Account, request.ClientCode).ClientCode;
-            var schedules = State.Schedules.Where(s => s.ClientCode == org && State.Matches(s.Message, request.Message)).ToList();
+            var clientCode = State.ManagedOrg(caller.Account, request.ClientCode).ClientCode;
+            var schedules = State.Schedules.Where(s => s.ClientCode == clientCode && State.Matches(s.Message, request.Message)).ToList();
             return Ok(new LoadScheduleNotificationOrgResult.ScheduleNotificationResponseViewResult
             {
                 List = State.Page(schedules, request.Page, request.PageSize).Select(s => new LoadScheduleNotificationOrgResult.ScheduleNotificationView
@@ -98,8 +98,8 @@ public partial class StandIn
 
         MapTyped<ScheduleNotificationRequest>("POST", "NotificationManager/ScheduleNotification", m => new ScheduleNotificationError { ToSignatures = m }, (request, caller) =>
         {
-            var org = State.ManagedOrg(caller.Account, request.ClientCode).ClientCode;
-            var schedule = NewSchedule(org, caller, request.Message, request.Language, State.Recipients(org, request.ToSignatures, null, request.ToAll));
+            var clientCode = State.ManagedOrg(caller.Account, request.ClientCode).ClientCode;
+            var schedule = NewSchedule(clientCode, caller, request.Message, request.Language, State.Recipients(clientCode, request.ToSignatures, null, request.ToAll));
             schedule.SentOnDate = request.DateTime;
             return Ok(new ScheduleNotificationResult { ScheduleSig = schedule.ScheduleSig });
         });
@@ -107,8 +107,8 @@ public partial class StandIn
         // The request has no time: the schedule waits until ModifyScheduleNotificationOrg sets one.
         MapTyped<CreateScheduleNotificationToOrgRequest>("POST", "NotificationManager/CreateScheduleNotificationToOrg", m => new CreateScheduleNotificationToOrgError { GroupSigs = m }, (request, caller) =>
         {
-            var org = State.ManagedOrg(caller.Account, request.ClientCode).ClientCode;
-            var schedule = NewSchedule(org, caller, request.Message, request.Language, State.Recipients(org, null, request.GroupSigs));
+            var clientCode = State.ManagedOrg(caller.Account, request.ClientCode).ClientCode;
+            var schedule = NewSchedule(clientCode, caller, request.Message, request.Language, State.Recipients(clientCode, null, request.GroupSigs));
             return Ok(new CreateScheduleNotificationToOrgResult { ScheduleSig = schedule.ScheduleSig });
         });
 
@@ -122,8 +122,8 @@ public partial class StandIn
 
         MapTyped<DeleteScheduleNotificationOrgRequest>("DELETE", "NotificationManager/DeleteScheduleNotificationOrg", m => new DeleteScheduleNotificationOrgError { ScheduleSig = m }, (request, caller) =>
         {
-            var org = State.ManagedOrg(caller.Account, request.ClientCode).ClientCode;
-            foreach (var schedule in request.ScheduleSig.Select(s => State.Schedule(s, org)).ToList())
+            var clientCode = State.ManagedOrg(caller.Account, request.ClientCode).ClientCode;
+            foreach (var schedule in request.ScheduleSig.Select(s => State.Schedule(s, clientCode)).ToList())
             {
                 State.Schedules.Remove(schedule);
             }
@@ -139,9 +139,9 @@ public partial class StandIn
     {
         MapTyped<CreateNotiAttachmentExtractRequest>("POST", "NotificationManager/CreateNotiAttachmentExtract", _ => new CreateNotiAttachmentExtractError(), (request, caller) =>
         {
-            var org = caller.Account.ClientCode;
-            var sent = State.Send(org, caller.Account, $"Extract {request.Name}: status {request.Status}, {request.ErrorFile} file(s) with errors",
-                request.Language, State.Recipients(org, request.ToSignatures, null, request.ToAll));
+            var clientCode = caller.Account.ClientCode;
+            var sent = State.Send(clientCode, caller.Account, $"Extract {request.Name}: status {request.Status}, {request.ErrorFile} file(s) with errors",
+                request.Language, State.Recipients(clientCode, request.ToSignatures, null, request.ToAll));
             sent.InfoExtract = new GetNotificationResult.InfoExtract
             {
                 ExtractId = request.ExtractId, Name = request.Name, OnDate = (int)request.OnDate, Status = request.Status, ErrorFile = request.ErrorFile,
@@ -151,9 +151,9 @@ public partial class StandIn
 
         MapTyped<CreateNotiRealTimeDataUpdateRequest>("POST", "NotificationManager/CreateNotiRealTimeDataUpdate", _ => new CreateNotiRealTimeDataUpdateError(), (request, caller) =>
         {
-            var org = caller.Account.ClientCode;
-            var users = (request.UserIds ?? []).Select(id => (State.Accounts.FirstOrDefault(a => a.Id == id) ?? throw new Refused("Unknown user")).UserSig);
-            var sent = State.Send(org, caller.Account, request.Message, request.Language, State.Recipients(org, users, null, request.ToAll));
+            var clientCode = caller.Account.ClientCode;
+            var userSigs = (request.UserIds ?? []).Select(id => (State.Accounts.FirstOrDefault(a => a.Id == id) ?? throw new Refused("Unknown user")).UserSig);
+            var sent = State.Send(clientCode, caller.Account, request.Message, request.Language, State.Recipients(clientCode, userSigs, null, request.ToAll));
             sent.InfoDataChange = new GetNotificationResult.InfoDataChange
             {
                 RequestRecordId = request.RequestRecordId, ServiceType = request.ServiceType, Results = request.Results, OnDate = request.OnDate,
@@ -164,20 +164,20 @@ public partial class StandIn
 
         MapTyped<CreateNotiImportOrUploadRequest>("POST", "NotificationManager/CreateNotiImportOrUploadData", _ => new CreateNotiImportOrUploadError(), (request, caller) =>
         {
-            var org = caller.Account.ClientCode;
-            var group = State.Groups.FirstOrDefault(g => g.Id == request.GroupId)?.Name;
-            var message = $"{(request.Type == 1 ? "Import" : "Upload")} of {request.Name}{(group == null ? "" : " to " + group)}: {(request.Status == 1 ? "success" : "failed")}";
-            var sent = State.Send(org, caller.Account, message, request.Language, State.Recipients(org, request.ToSignatures, null, request.ToAll));
+            var clientCode = caller.Account.ClientCode;
+            var groupName = State.Groups.FirstOrDefault(g => g.Id == request.GroupId)?.Name;
+            var message = $"{(request.Type == 1 ? "Import" : "Upload")} of {request.Name}{(groupName == null ? "" : " to " + groupName)}: {(request.Status == 1 ? "success" : "failed")}";
+            var sent = State.Send(clientCode, caller.Account, message, request.Language, State.Recipients(clientCode, request.ToSignatures, null, request.ToAll));
             return Ok(new CreateNotiImportOrUploadResult { NotiSig = sent.NotiSig });
         });
 
         // Its Response's Data is a profile (GetProfileResult), which this call has none of to give.
         MapTyped<CreateNotiSignupOrgRequest>("POST", "NotificationManager/CreateNotiSignupOrg", _ => new CreateNotiSignupOrgError(), (request, caller) =>
         {
-            var org = caller.Account.ClientCode;
+            var clientCode = caller.Account.ClientCode;
             var signup = request.SignupOrgAttachment ?? throw new Refused("SignupOrgAttachment is required");
-            State.Send(org, caller.Account, $"New organization {signup.FullInfo?.Name} ({signup.Domain}) signed up",
-                request.Language, State.Recipients(org, request.ToSignatures, null, request.ToAll));
+            State.Send(clientCode, caller.Account, $"New organization {signup.FullInfo?.Name} ({signup.Domain}) signed up",
+                request.Language, State.Recipients(clientCode, request.ToSignatures, null, request.ToAll));
             return Ok(new GetProfileResult());
         });
     }
@@ -200,9 +200,9 @@ public partial class StandIn
         });
     }
 
-    private ScheduledNotification NewSchedule(string org, Caller caller, string message, Language? language, List<Account> recipients)
+    private ScheduledNotification NewSchedule(string clientCode, Caller caller, string message, Language? language, List<Account> recipients)
     {
-        var schedule = new ScheduledNotification { ScheduleSig = State.NewSig(), ClientCode = org, Sender = caller.Account, Message = message, Language = language, Recipients = recipients };
+        var schedule = new ScheduledNotification { ScheduleSig = State.NewSig(), ClientCode = clientCode, Sender = caller.Account, Message = message, Language = language, Recipients = recipients };
         State.Schedules.Add(schedule);
         return schedule;
     }

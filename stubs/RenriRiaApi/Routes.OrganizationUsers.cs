@@ -90,7 +90,7 @@ public partial class StandIn
             {
                 throw new Refused("Status is required");
             }
-            user.OrgStatus = (UserStatus)(byte)request.Status.Value;
+            user.OrgStatus = (UserStatus)request.Status.Value;
             return Ok(new ChangeOrgStaffStatusResult());
         });
 
