@@ -13,7 +13,7 @@ namespace RenriRiaTests;
 public class NotificationTests(StandInFixture fixture)
 {
     private const string Password = "User#Pass2025";
-    private const string Org = StandInFixture.ClientCode;
+    private const string ClientCode = StandInFixture.ClientCode;
 
     /// <summary>
     /// A user that the admin creates in the organization: its UserSig and a client signed in as it.
@@ -49,7 +49,7 @@ public class NotificationTests(StandInFixture fixture)
         var deleted = await user.Notification.DeleteNotification(new DeleteNotificationArgs { Signature = item.Signature });
         Assert.Equal(HttpStatusCode.OK, deleted.HttpStatusCode);
         Assert.Empty(await Inbox(user));
-        Assert.Equal(1, (await admin.NotificationManager.NotificationDetail(new NotificationDetailArgs { NotiSig = item.Signature, ClientCode = Org })).Data.SendUserQuantity);
+        Assert.Equal(1, (await admin.NotificationManager.NotificationDetail(new NotificationDetailArgs { NotiSig = item.Signature, ClientCode = ClientCode })).Data.SendUserQuantity);
         var notAdmin = await user.NotificationManager.CreateNotification(new CreateNotificationArgs { Message = "From a user", ToSignatures = [sig] });
         Assert.Equal((HttpStatusCode.BadRequest, "Not an admin of this organization"), (notAdmin.HttpStatusCode, notAdmin.Message));
 
@@ -79,28 +79,28 @@ public class NotificationTests(StandInFixture fixture)
         var admin = await fixture.SignedIn();
         var (readerSig, reader) = await NewUser(admin, "noti-g1@demo.test");
         var (laterSig, later) = await NewUser(admin, "noti-g2@demo.test");
-        var group = await NewGroup(admin, "Noti team", readerSig, laterSig);
+        var groupSig = await NewGroup(admin, "Noti team", readerSig, laterSig);
 
-        var toGroup = (await admin.NotificationManager.CreateNotificationToOrg(new CreateNotificationToOrgArgs { Message = "Group news", GroupSigs = [group], ClientCode = Org })).Data.NotiSig;
+        var toGroup = (await admin.NotificationManager.CreateNotificationToOrg(new CreateNotificationToOrgArgs { Message = "Group news", GroupSigs = [groupSig], ClientCode = ClientCode })).Data.NotiSig;
         var toUser = (await admin.NotificationManager.CreateNotification(new CreateNotificationArgs { Message = "Just you", ToSignatures = [readerSig] })).Data.NotiSig;
-        var listed = Assert.Single((await admin.NotificationManager.LoadNotiSendByOrg(new LoadNotiSendByOrgArgs { Message = "Group news", ClientCode = Org })).Data.List);
+        var listed = Assert.Single((await admin.NotificationManager.LoadNotiSendByOrg(new LoadNotiSendByOrgArgs { Message = "Group news", ClientCode = ClientCode })).Data.List);
         Assert.Equal((toGroup, 2), (listed.NotiSig, listed.SendUserQuantity));
         Assert.Equal(["Just you", "Group news"], (await Inbox(reader)).Select(n => n.Message));
 
         await reader.Notification.SeenNotification(new SeenNotificationArgs { Signature = toGroup, IsSeen = true });
-        Assert.Equal(1, (await admin.NotificationManager.NotificationDetail(new NotificationDetailArgs { NotiSig = toGroup, ClientCode = Org })).Data.ReadUserQuantity);
-        var read = await admin.NotificationManager.ListUserReadNotification(new ListUserReadNotificationArgs { NotiSig = toGroup, ClientCode = Org });
-        var unread = await admin.NotificationManager.ListUserUnReadNotification(new ListUserUnReadNotificationArgs { NotiSig = toGroup, ClientCode = Org });
+        Assert.Equal(1, (await admin.NotificationManager.NotificationDetail(new NotificationDetailArgs { NotiSig = toGroup, ClientCode = ClientCode })).Data.ReadUserQuantity);
+        var read = await admin.NotificationManager.ListUserReadNotification(new ListUserReadNotificationArgs { NotiSig = toGroup, ClientCode = ClientCode });
+        var unread = await admin.NotificationManager.ListUserUnReadNotification(new ListUserUnReadNotificationArgs { NotiSig = toGroup, ClientCode = ClientCode });
         Assert.Equal(readerSig, Assert.Single(read.Data.List).UserSig);
         Assert.Equal(laterSig, Assert.Single(unread.Data.List).UserSig);
 
-        await admin.NotificationManager.ResendNotificationToUnreadUser(new ResendNotificationToUnreadUserArgs { NotiSig = toGroup, Message = "Reminder", ClientCode = Org });
+        await admin.NotificationManager.ResendNotificationToUnreadUser(new ResendNotificationToUnreadUserArgs { NotiSig = toGroup, Message = "Reminder", ClientCode = ClientCode });
         Assert.Equal("Reminder", (await Inbox(later))[0].Message);
         Assert.DoesNotContain(await Inbox(reader), n => n.Message == "Reminder");
 
-        var deleted = await admin.NotificationManager.OrgDeleteNotification(new OrgDeleteNotificationArgs { Signatures = [toGroup, toUser], ClientCode = Org });
+        var deleted = await admin.NotificationManager.OrgDeleteNotification(new OrgDeleteNotificationArgs { Signatures = [toGroup, toUser], ClientCode = ClientCode });
         Assert.Equal(HttpStatusCode.OK, deleted.HttpStatusCode);
-        Assert.Empty((await admin.NotificationManager.LoadNotiSendByOrg(new LoadNotiSendByOrgArgs { Message = "Group news", ClientCode = Org })).Data.List);
+        Assert.Empty((await admin.NotificationManager.LoadNotiSendByOrg(new LoadNotiSendByOrgArgs { Message = "Group news", ClientCode = ClientCode })).Data.List);
         Assert.Empty(await Inbox(reader));
         Assert.Equal(["Reminder"], (await Inbox(later)).Select(n => n.Message));
     }
@@ -110,17 +110,16 @@ public class NotificationTests(StandInFixture fixture)
     {
         var admin = await fixture.SignedIn();
         var (sig, user) = await NewUser(admin, "noti-schedule@demo.test");
-        var group = await NewGroup(admin, "Noti schedule", sig);
-        var load = new LoadScheduleNotificationOrgArgs { Message = "Maintenance", ClientCode = Org };
+        var groupSig = await NewGroup(admin, "Noti schedule", sig);
+        var load = new LoadScheduleNotificationOrgArgs { Message = "Maintenance", ClientCode = ClientCode };
         var tomorrow = DateTimeOffset.UtcNow.AddDays(1).ToUnixTimeMilliseconds();
 
-        var created = await admin.NotificationManager.CreateScheduleNotificationToOrg(new CreateScheduleNotificationToOrgArgs { Message = "Maintenance", GroupSigs = [group], ClientCode = Org });
-        var schedule = created.Data.ScheduleSig;
-        Assert.Equal(schedule, Assert.Single((await admin.NotificationManager.LoadScheduleNotificationOrg(load)).Data.List).ScheduleSig);
-        await admin.NotificationManager.ModifyScheduleNotificationOrg(new ModifyScheduleNotificationOrgArgs { ScheduleSig = schedule, Message = "Maintenance at night", SentOnDate = tomorrow, ClientCode = Org });
+        var scheduleSig = (await admin.NotificationManager.CreateScheduleNotificationToOrg(new CreateScheduleNotificationToOrgArgs { Message = "Maintenance", GroupSigs = [groupSig], ClientCode = ClientCode })).Data.ScheduleSig;
+        Assert.Equal(scheduleSig, Assert.Single((await admin.NotificationManager.LoadScheduleNotificationOrg(load)).Data.List).ScheduleSig);
+        await admin.NotificationManager.ModifyScheduleNotificationOrg(new ModifyScheduleNotificationOrgArgs { ScheduleSig = scheduleSig, Message = "Maintenance at night", SentOnDate = tomorrow, ClientCode = ClientCode });
         var changed = Assert.Single((await admin.NotificationManager.LoadScheduleNotificationOrg(load)).Data.List);
         Assert.Equal(("Maintenance at night", tomorrow, null), (changed.Message, changed.SentOnDate, changed.NotiSig));
-        await admin.NotificationManager.DeleteScheduleNotificationOrg(new DeleteScheduleNotificationOrgArgs { ScheduleSig = [schedule], ClientCode = Org });
+        await admin.NotificationManager.DeleteScheduleNotificationOrg(new DeleteScheduleNotificationOrgArgs { ScheduleSig = [scheduleSig], ClientCode = ClientCode });
         Assert.Empty((await admin.NotificationManager.LoadScheduleNotificationOrg(load)).Data.List);
 
         var due = DateTimeOffset.UtcNow.AddSeconds(-1).ToUnixTimeMilliseconds();
@@ -134,7 +133,7 @@ public class NotificationTests(StandInFixture fixture)
     {
         var admin = await fixture.SignedIn();
         var (sig, user) = await NewUser(admin, "noti-events@demo.test");
-        var userId = (await admin.Organization.UserInfo(new UserOrgInfoArgs { UserSig = sig, ClientCode = Org })).Data.UserId;
+        var userId = (await admin.Organization.UserInfo(new UserOrgInfoArgs { UserSig = sig, ClientCode = ClientCode })).Data.UserId;
         async Task<GetNotificationResult.NotificationResultView> Opened(string notiSig) =>
             (await user.Notification.GetNotification(new GetNotificationArgs { Signature = notiSig })).Data;
 

@@ -43,7 +43,7 @@ public class OrganizationTests(StandInFixture fixture)
     {
         var admin = await fixture.SignedIn();
         var org = admin.Organization;
-        var users = await NewUsers(admin, "job14", 2);
+        var users = await NewUsers(admin, "users", 2);
         var email = (await org.UserInfo(new UserOrgInfoArgs { UserSig = users[0], ClientCode = StandInFixture.ClientCode })).Data.Email;
         var member = await fixture.SignedIn(email, Password);
 
@@ -71,21 +71,21 @@ public class OrganizationTests(StandInFixture fixture)
     {
         var admin = await fixture.SignedIn();
         var org = admin.Organization;
-        var user = (await NewUsers(admin, "job15", 1))[0];
+        var userSig = (await NewUsers(admin, "grant", 1))[0];
         var template = await NewTemplate(admin, "Readers");
-        var email = (await org.UserInfo(new UserOrgInfoArgs { UserSig = user, ClientCode = StandInFixture.ClientCode })).Data.Email;
-        var ann = await fixture.SignedIn(email, Password);
+        var email = (await org.UserInfo(new UserOrgInfoArgs { UserSig = userSig, ClientCode = StandInFixture.ClientCode })).Data.Email;
+        var member = await fixture.SignedIn(email, Password);
 
-        await org.GrantOrgStaffFunction(new Manage.GrantPermissionsOrgStaffFunctionRequest { UserSig = user, TemplateOrgStaffFunctionSig = template });
-        var permissions = (await org.LoadOrgStaffPermissionsFunction(new Manage.LoadOrgStaffPermissionsFunctionRequest { UserSig = user })).Data;
+        await org.GrantOrgStaffFunction(new Manage.GrantPermissionsOrgStaffFunctionRequest { UserSig = userSig, TemplateOrgStaffFunctionSig = template });
+        var permissions = (await org.LoadOrgStaffPermissionsFunction(new Manage.LoadOrgStaffPermissionsFunctionRequest { UserSig = userSig })).Data;
         Assert.Equal(("Readers", 2000000000000), (permissions.Template.TemplateName, permissions.Template.ToDate));
         Assert.Equal(UserFunction.LoadUser, Assert.Single(Assert.Single(permissions.List).Functions).Type);
-        var functions = (await ann.Account.GetFunctions(new GetFunctionArgs())).Data.Functions;
+        var functions = (await member.Account.GetFunctions(new GetFunctionArgs())).Data.Functions;
         Assert.Equal(UserFunction.LoadUser, Assert.Single(Assert.Single(functions).Functions).Type);
 
-        await org.RevokeOrgStaffTemplateFunction(new Manage.RevokeTemplateOrgStaffFunctionRequest { UserSig = user, TemplateOrgStaffFunctionSig = template });
-        Assert.Null((await org.LoadOrgStaffPermissionsFunction(new Manage.LoadOrgStaffPermissionsFunctionRequest { UserSig = user })).Data.TemplateId);
-        Assert.Empty((await ann.Account.GetFunctions(new GetFunctionArgs())).Data.Functions);
+        await org.RevokeOrgStaffTemplateFunction(new Manage.RevokeTemplateOrgStaffFunctionRequest { UserSig = userSig, TemplateOrgStaffFunctionSig = template });
+        Assert.Null((await org.LoadOrgStaffPermissionsFunction(new Manage.LoadOrgStaffPermissionsFunctionRequest { UserSig = userSig })).Data.TemplateId);
+        Assert.Empty((await member.Account.GetFunctions(new GetFunctionArgs())).Data.Functions);
     }
 
     [Fact]
@@ -93,12 +93,12 @@ public class OrganizationTests(StandInFixture fixture)
     {
         var admin = await fixture.SignedIn();
         var org = admin.Organization;
-        var user = (await NewUsers(admin, "job16", 1))[0];
-        var name = "Ops " + user;
+        var userSig = (await NewUsers(admin, "group", 1))[0];
+        var name = "Ops " + userSig;
         await org.CreateOrgGroupUser(new CreateOrgGroupUserArgs { GroupName = name });
         var group = Assert.Single((await org.LoadOrgGroups(new LoadOrgGroupsArgs { Name = name })).Data.List!);
 
-        await org.AddOrgStaffToGroup(new AddOrgStaffToGroupArgs { GroupId = group.GroupId, UserSigs = [user] });
+        await org.AddOrgStaffToGroup(new AddOrgStaffToGroupArgs { GroupId = group.GroupId, UserSigs = [userSig] });
         await org.GrantPermissionsGroupOrgStaffFunction(new GrantPermissionsGroupOrgStaffFunctionArgs { GroupSig = group.GroupSig!, TemplateOrgUserFunctionSig = await NewTemplate(admin, name) });
         var permissions = (await org.LoadOrgStaffGroupPermissionsFunction(new LoadOrgStaffGroupPermissionsFunctionArgs { GroupSig = group.GroupSig! })).Data;
         Assert.Equal((name, UserGroupFunction.UserManager), (permissions.Template.TemplateName, Assert.Single(permissions.List).Group));

@@ -1,4 +1,5 @@
 using System.Security.Cryptography;
+using RenriRia.CommonTypes;
 using RenriRia.DataModel.Args;
 
 namespace RenriRiaTests;
@@ -31,7 +32,7 @@ public class UploadTests(StandInFixture fixture) : IDisposable
         var note = Write("note.txt", "a note"u8.ToArray());
         var report = Write("docs/deep/report.csv", "1,2,3"u8.ToArray());
         // Just over one part (5 MiB), so it goes up in two parts.
-        var large = Write("large.bin", RandomNumberGenerator.GetBytes(5 * 1024 * 1024 + 1000));
+        var large = Write("large.bin", RandomNumberGenerator.GetBytes(Consts.PartChunkSize + 1000));
         Write("docs/scratch.tmp", "skip me"u8.ToArray());
         var client = await fixture.SignedIn();
 
