@@ -36,7 +36,7 @@ namespace RenriRia.Services
       catch (Exception ex)
       {
         // Maps the refresh-failure exception from the base helper to an Unauthorized response.
-        if (ex != null && typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
+        if (typeof(UnauthorizedAccessException).IsAssignableFrom(ex.GetType()))
         {
           return UnauthorizedResponse<CreateUserFeedbackResponse>();
         }

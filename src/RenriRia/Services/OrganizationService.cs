@@ -25,7 +25,7 @@ namespace RenriRia.Services
         private readonly string API_CREATE_ORG_USER = "OrgManager/CreateUser";
         private readonly string API_REMOVE_ORG_USER = "OrgManager/RemoveUserFromOrg";
         private readonly string API_CHANGE_LOCKED_ORG_USER = "OrgManager/ChangeUserLocked";
-        private readonly string API_CHANGE_CHECK_ROLE_ORG_USER = "OrgManager/CheckUserRole";
+        private readonly string API_CHECK_ROLE_ORG_USER = "OrgManager/CheckUserRole";
         private readonly string API_LOAD_ORG_USER_NOTI = "OrgManager/LoadNotifications";
         private readonly string API_CREATE_ORG_USER_NOTI = "OrgManager/CreateNotification";
         private readonly string API_REMOVE_ORG_USER_NOTI = "OrgManager/DeleteNotification";
@@ -58,7 +58,7 @@ namespace RenriRia.Services
         private readonly string API_UPDATE_NAME_ORG_GROUP_USER = "OrgManager/UpdateOrgGroupName";
         private readonly string API_DELETE_ORG_GROUP_USER = "OrgManager/DeleteOrgGroup";
         private readonly string API_ADD_ORG_STAFF_TO_GROUP = "OrgManager/AddOrgStaffToGroup";
-        private readonly string API_REMOVE_ORG_STAFF_TO_GROUP = "OrgManager/RemoveOrgStaffFromGroup";
+        private readonly string API_REMOVE_ORG_STAFF_FROM_GROUP = "OrgManager/RemoveOrgStaffFromGroup";
         private readonly string API_GRANT_GROUP_ORG_STAFF_PERMISSION = "OrgManager/GrantPermissionsGroupOrgStaffFunction";
         private readonly string API_EXTEND_PERMISSION_GROUP_ORG_STAFF = "OrgManager/ExtendTemplateOrgStaffGroupFunction";
         private readonly string API_REVOKE_PERMISSION_GROUP_ORG_STAFF = "OrgManager/RevokeTemplateOrgStaffGroupFunction";
@@ -158,9 +158,9 @@ namespace RenriRia.Services
             }
         }
         /// <summary>
-        /// Removal endpoints are sent as DELETE with a request body. This method and the other user
-        /// and notification calls use the two-type-argument reply helpers, which give the reply a
-        /// specific error type.
+        /// Removal endpoints are sent as DELETE with a request body. This method, the create, lock
+        /// and role-check calls, and the creation and removal of notifications use the
+        /// two-type-argument reply helpers, which give the reply a specific error type.
         /// </summary>
         public async Task<RemoveOrgUserResponse> RemoveOrgUser(RemoveOrgUserRequest requestData)
         {
@@ -215,7 +215,7 @@ namespace RenriRia.Services
         {
             try
             {
-                var url = MakeUrlRequest(API_CHANGE_CHECK_ROLE_ORG_USER);
+                var url = MakeUrlRequest(API_CHECK_ROLE_ORG_USER);
                 var response = await CreatePostAsync(url, requestData);
                 var resObj = Utils.SignedDataStrToObject<CheckRoleOrgUserResponse>(response);
                 if (resObj != null)
@@ -725,7 +725,7 @@ namespace RenriRia.Services
         {
             try
             {
-                var url = MakeUrlRequest(API_REMOVE_ORG_STAFF_TO_GROUP);
+                var url = MakeUrlRequest(API_REMOVE_ORG_STAFF_FROM_GROUP);
                 var response = await CreatePostAsync(url, request);
                 var resObj = Utils.SignedDataStrToObject<RemoveOrgStaffFromGroupResponse>(response);
                 if (resObj != null) return resObj;
